@@ -1,0 +1,925 @@
+namespace com.obrotro.wi
+{
+	using Locale = java.util.Locale;
+
+	using System;
+	using AccessPrefs = com.obrotro.wing.AccessPrefs;
+	using Sets = com.obrotro.wing.util.Sets;
+	using AppDisplaySize = com.obrotro.wing.types.AppDisplaySize;
+	using AudioQuality = com.obrotro.wing.types.AudioQuality;
+	using ClearTypeRemoting = com.obrotro.wing.types.ClearTypeRemoting;
+	using ColorDepth = com.obrotro.wing.types.ColorDepth;
+	using KeyPassthroughOption = com.obrotro.wing.types.KeyPassthroughOption;
+	using AppDisplaySizePreference = com.obrotro.wi.types.AppDisplaySizePreference;
+	using AudioQualityPreference = com.obrotro.wi.types.AudioQualityPreference;
+	using BandwidthProfilePreference = com.obrotro.wi.types.BandwidthProfilePreference;
+	using ColorDepthPreference = com.obrotro.wi.types.ColorDepthPreference;
+	using CompactApplicationView = com.obrotro.wi.types.CompactApplicationView;
+	using LayoutType = com.obrotro.wi.types.LayoutType;
+	using MPSClientType = com.obrotro.wi.types.MPSClientType;
+	using ReconnectOption = com.obrotro.wi.types.ReconnectOption;
+	using WIAuthType = com.obrotro.wi.types.WIAuthType;
+	/// <summary>
+	/// A user's portal preferences, where null in a field means "not set". overriddenBy fills nulls
+	/// from another instance, restrictedBy resets fields the administrator does not allow, and
+	/// updateAccessPrefs converts the result into connection settings.
+	/// </summary>
+	public class UserPreferences
+	{
+		private com.obrotro.wi.types.WIAuthType authMethod;
+		private com.obrotro.wi.types.AppDisplaySizePreference appDisplaySizePreference;
+		private com.obrotro.wing.types.KeyPassthroughOption keyPassthrough;
+		private com.obrotro.wi.types.ColorDepthPreference colorDepthPreference;
+		private com.obrotro.wi.types.AudioQualityPreference audioQualityPreference;
+		private java.lang.Boolean printerEnabled;
+		private java.lang.Boolean specialFolderRedirectionEnabled;
+		private java.lang.Boolean virtualCOMPortEnabled;
+		private java.lang.Boolean rememberFolder;
+		private java.lang.Boolean useSilentAuth;
+		private com.obrotro.wi.types.LayoutType layoutType;
+		private com.obrotro.wi.types.MPSClientType clientType;
+		private java.util.Set javaClientPackages;
+		private com.obrotro.wi.types.BandwidthProfilePreference bandwidthPreference;
+		private com.obrotro.wi.types.ReconnectOption reconnectAtLoginAction;
+		private com.obrotro.wi.types.ReconnectOption reconnectButtonAction;
+		private java.lang.Boolean logoffApps;
+		private System.String currentTab;
+		private java.util.HashMap currentFolders;
+		private java.util.Locale locale;
+		private static readonly com.obrotro.wi.types.JavaPackage[] DEFAULT_JAVA_PACKAGES;
+		private System.String loginDomainPreference;
+		private java.lang.Boolean forcedClient;
+		private java.lang.Boolean showSearch;
+		private java.lang.Boolean showHints;
+		private java.lang.Boolean clearTypeRemoting;
+		private java.util.HashMap viewStyles;
+		private com.obrotro.wi.types.CompactApplicationView compactViewStyle;
+
+		public UserPreferences()
+		{
+			authMethod = null;
+			appDisplaySizePreference = null;
+			keyPassthrough = null;
+			colorDepthPreference = null;
+			audioQualityPreference = null;
+			printerEnabled = null;
+			specialFolderRedirectionEnabled = null;
+			virtualCOMPortEnabled = null;
+			rememberFolder = null;
+			useSilentAuth = null;
+			layoutType = null;
+			clientType = null;
+			javaClientPackages = null;
+			bandwidthPreference = null;
+			reconnectAtLoginAction = null;
+			reconnectButtonAction = null;
+			logoffApps = null;
+			currentTab = null;
+			locale = null;
+			loginDomainPreference = null;
+			forcedClient = null;
+			showSearch = null;
+			showHints = null;
+			clearTypeRemoting = null;
+			currentFolders = null;
+			viewStyles = null;
+			compactViewStyle = null;
+		}
+
+		public UserPreferences(java.util.Map prefs)
+		{
+			authMethod = null;
+			appDisplaySizePreference = null;
+			keyPassthrough = null;
+			colorDepthPreference = null;
+			audioQualityPreference = null;
+			printerEnabled = null;
+			specialFolderRedirectionEnabled = null;
+			virtualCOMPortEnabled = null;
+			rememberFolder = null;
+			useSilentAuth = null;
+			layoutType = null;
+			clientType = null;
+			javaClientPackages = null;
+			bandwidthPreference = null;
+			reconnectAtLoginAction = null;
+			reconnectButtonAction = null;
+			logoffApps = null;
+			currentTab = null;
+			locale = null;
+			loginDomainPreference = null;
+			forcedClient = null;
+			showSearch = null;
+			showHints = null;
+			clearTypeRemoting = null;
+			currentFolders = null;
+			viewStyles = null;
+			compactViewStyle = null;
+			// The map is turned into an instance by the store and then copied in, so any field the
+			// store leaves null stays unset.
+			copyFrom(com.obrotro.wi.UserPreferencesStore.deserialize(prefs));
+		}
+
+		/// <summary>
+		/// Seeds preferences from site configuration. Each Boolean field wraps a configuration
+		/// flag, so all of them end up non-null; authMethod, currentTab, locale, folders, view
+		/// styles, login domain and forcedClient stay null.
+		/// </summary>
+		public UserPreferences(com.obrotro.wi.config.WIConfiguration config)
+		{
+			authMethod = null;
+			appDisplaySizePreference = null;
+			keyPassthrough = null;
+			colorDepthPreference = null;
+			audioQualityPreference = null;
+			printerEnabled = null;
+			specialFolderRedirectionEnabled = null;
+			virtualCOMPortEnabled = null;
+			rememberFolder = null;
+			useSilentAuth = null;
+			layoutType = null;
+			clientType = null;
+			javaClientPackages = null;
+			bandwidthPreference = null;
+			reconnectAtLoginAction = null;
+			reconnectButtonAction = null;
+			logoffApps = null;
+			currentTab = null;
+			locale = null;
+			loginDomainPreference = null;
+			forcedClient = null;
+			showSearch = null;
+			showHints = null;
+			clearTypeRemoting = null;
+			currentFolders = null;
+			viewStyles = null;
+			compactViewStyle = null;
+			// A fresh set is used so that later changes to this preference do not alter the
+			// configuration's selected packages.
+			javaClientPackages = new java.util.HashSet();
+			Sets.addAll(javaClientPackages, (java.util.Collection) config.getClientDeploymentConfiguration().getJavaClientConfig().getSelectedPackages());
+			clientType = config.getClientDeploymentConfiguration().getDefaultClient();
+			bandwidthPreference = config.getClientConnectionConfiguration().getDefaultBandwidthProfile();
+			colorDepthPreference = config.getClientConnectionConfiguration().getDefaultColorDepth();
+			audioQualityPreference = config.getClientConnectionConfiguration().getDefaultAudioQuality();
+			printerEnabled = new java.lang.Boolean(config.getClientConnectionConfiguration().getDefaultPrinterMapping());
+			specialFolderRedirectionEnabled = new java.lang.Boolean(config.getClientConnectionConfiguration().getSpecialFolderRedirectionEnabled());
+			appDisplaySizePreference = config.getClientConnectionConfiguration().getDefaultWindowSize();
+			virtualCOMPortEnabled = new java.lang.Boolean(config.getClientConnectionConfiguration().getVirtualCOMEnabled());
+			keyPassthrough = config.getClientConnectionConfiguration().getKeyPassthrough();
+			layoutType = config.getUIConfiguration().getSiteLayout();
+			reconnectAtLoginAction = config.getWorkspaceControlConfiguration().getReconnectAtLogin();
+			reconnectButtonAction = config.getWorkspaceControlConfiguration().getReconnectButton();
+			rememberFolder = new java.lang.Boolean(config.getUIConfiguration().getPersistFolderLocation());
+			logoffApps = new java.lang.Boolean(config.getWorkspaceControlConfiguration().getLogOffAppsEnabled());
+			compactViewStyle = config.getUIConfiguration().getDefaultCompactViewStyle();
+			showSearch = new java.lang.Boolean(config.getUIConfiguration().getShowSearch());
+			showHints = new java.lang.Boolean(config.getUIConfiguration().getShowHints());
+			clearTypeRemoting = new java.lang.Boolean(config.getClearTypeRemotingConfiguration().getAllowClearTypeRemoting());
+			useSilentAuth = new java.lang.Boolean(config.getAuthenticationConfiguration().getAutoLoginDefault());
+		}
+
+		public UserPreferences(com.obrotro.wi.UserPreferences toCopy)
+		{
+			authMethod = null;
+			appDisplaySizePreference = null;
+			keyPassthrough = null;
+			colorDepthPreference = null;
+			audioQualityPreference = null;
+			printerEnabled = null;
+			specialFolderRedirectionEnabled = null;
+			virtualCOMPortEnabled = null;
+			rememberFolder = null;
+			useSilentAuth = null;
+			layoutType = null;
+			clientType = null;
+			javaClientPackages = null;
+			bandwidthPreference = null;
+			reconnectAtLoginAction = null;
+			reconnectButtonAction = null;
+			logoffApps = null;
+			currentTab = null;
+			locale = null;
+			loginDomainPreference = null;
+			forcedClient = null;
+			showSearch = null;
+			showHints = null;
+			clearTypeRemoting = null;
+			currentFolders = null;
+			viewStyles = null;
+			compactViewStyle = null;
+			copyFrom(toCopy);
+		}
+
+		/// <summary>
+		/// Built-in fallback values. specialFolderRedirectionEnabled, useSilentAuth and
+		/// bandwidthPreference are deliberately left null, so they stay unset after override and
+		/// count as not-TRUE where updateAccessPrefs tests for TRUE.
+		/// </summary>
+		public static com.obrotro.wi.UserPreferences getDefaults()
+		{
+			UserPreferences b;
+			b = new UserPreferences();
+			b.authMethod = WIAuthType.EXPLICIT;
+			b.appDisplaySizePreference = AppDisplaySizePreference.NO_PREFERENCE;
+			b.keyPassthrough = KeyPassthroughOption.FULL_SCREEN_ONLY;
+			b.colorDepthPreference = ColorDepthPreference.NO_PREFERENCE;
+			b.audioQualityPreference = AudioQualityPreference.NO_PREFERENCE;
+			b.printerEnabled = java.lang.Boolean.TRUE;
+			b.specialFolderRedirectionEnabled = null;
+			b.virtualCOMPortEnabled = java.lang.Boolean.FALSE;
+			b.rememberFolder = java.lang.Boolean.TRUE;
+			b.useSilentAuth = null;
+			b.layoutType = LayoutType.AUTO;
+			b.clientType = MPSClientType.LOCAL_ICA;
+			b.bandwidthPreference = null;
+			b.reconnectAtLoginAction = ReconnectOption.DISCONNECTED_AND_ACTIVE;
+			b.reconnectButtonAction = ReconnectOption.DISCONNECTED_AND_ACTIVE;
+			b.logoffApps = java.lang.Boolean.TRUE;
+			b.currentFolders = null;
+			b.locale = null;
+			b.javaClientPackages = new java.util.HashSet();
+			// Copied into a new set so that callers editing the returned preferences cannot change
+			// DEFAULT_JAVA_PACKAGES.
+			b.javaClientPackages.addAll((java.util.Collection) java.util.Arrays.asList((System.Object[]) DEFAULT_JAVA_PACKAGES));
+			b.loginDomainPreference = null;
+			b.forcedClient = java.lang.Boolean.FALSE;
+			b.viewStyles = null;
+			b.compactViewStyle = CompactApplicationView.LIST;
+			b.showSearch = java.lang.Boolean.TRUE;
+			b.showHints = java.lang.Boolean.TRUE;
+			b.clearTypeRemoting = java.lang.Boolean.TRUE;
+			b.currentTab = null;
+			return b;
+		}
+
+		public virtual com.obrotro.wi.types.WIAuthType getAuthMethod()
+		{
+			return authMethod;
+		}
+
+		public virtual void setAuthMethod(com.obrotro.wi.types.WIAuthType value)
+		{
+			authMethod = value;
+		}
+
+		public virtual com.obrotro.wi.types.AppDisplaySizePreference getAppDisplaySizePreference()
+		{
+			return appDisplaySizePreference;
+		}
+
+		public virtual System.Boolean getUseSeamless()
+		{
+			// Null display size counts as not seamless.
+			return appDisplaySizePreference != null && appDisplaySizePreference.toAppDisplaySize().isSeamless() ? true : false;
+		}
+
+		public virtual void setAppDisplaySizePreference(com.obrotro.wi.types.AppDisplaySizePreference value)
+		{
+			appDisplaySizePreference = value;
+		}
+
+		public virtual java.lang.Boolean getVirtualCOMPortEnabled()
+		{
+			return virtualCOMPortEnabled;
+		}
+
+		public virtual void setVirtualCOMPortEnabled(java.lang.Boolean value)
+		{
+			virtualCOMPortEnabled = value;
+		}
+
+		public virtual java.lang.Boolean getPrinterEnabled()
+		{
+			return printerEnabled;
+		}
+
+		public virtual void setPrinterEnabled(java.lang.Boolean value)
+		{
+			printerEnabled = value;
+		}
+
+		public virtual java.lang.Boolean getSpecialFolderRedirectionEnabled()
+		{
+			return specialFolderRedirectionEnabled;
+		}
+
+		public virtual void setSpecialFolderRedirectionEnabled(java.lang.Boolean value)
+		{
+			specialFolderRedirectionEnabled = value;
+		}
+
+		public virtual com.obrotro.wing.types.KeyPassthroughOption getKeyPassthrough()
+		{
+			return keyPassthrough;
+		}
+
+		public virtual void setKeyPassthrough(com.obrotro.wing.types.KeyPassthroughOption value)
+		{
+			keyPassthrough = value;
+		}
+
+		public virtual com.obrotro.wi.types.ColorDepthPreference getColorDepthPreference()
+		{
+			return colorDepthPreference;
+		}
+
+		public virtual void setColorDepthPreference(com.obrotro.wi.types.ColorDepthPreference value)
+		{
+			colorDepthPreference = value;
+		}
+
+		public virtual com.obrotro.wi.types.AudioQualityPreference getAudioQualityPreference()
+		{
+			return audioQualityPreference;
+		}
+
+		public virtual void setAudioQualityPreference(com.obrotro.wi.types.AudioQualityPreference value)
+		{
+			audioQualityPreference = value;
+		}
+
+		public virtual java.lang.Boolean getRememberFolder()
+		{
+			return rememberFolder;
+		}
+
+		public virtual void setRememberFolder(java.lang.Boolean value)
+		{
+			rememberFolder = value;
+		}
+
+		public virtual java.lang.Boolean getUseSilentAuth()
+		{
+			return useSilentAuth;
+		}
+
+		public virtual void setUseSilentAuth(java.lang.Boolean value)
+		{
+			useSilentAuth = value;
+		}
+
+		public virtual com.obrotro.wi.types.LayoutType getLayoutType()
+		{
+			return layoutType;
+		}
+
+		public virtual void setLayoutType(com.obrotro.wi.types.LayoutType value)
+		{
+			layoutType = value;
+		}
+
+		public virtual com.obrotro.wi.types.MPSClientType getClientType()
+		{
+			return clientType;
+		}
+
+		public virtual void setClientType(com.obrotro.wi.types.MPSClientType value)
+		{
+			clientType = value;
+		}
+
+		/// <summary>
+		/// Returns the live set; changes to it change this preference.
+		/// </summary>
+		public virtual java.util.Set getJavaClientPackages()
+		{
+			return javaClientPackages;
+		}
+
+		public virtual void setJavaClientPackages(java.util.Set value)
+		{
+			javaClientPackages = value;
+		}
+
+		public virtual com.obrotro.wi.types.BandwidthProfilePreference getBandwidthProfilePreference()
+		{
+			return bandwidthPreference;
+		}
+
+		/// <summary>
+		/// Setter for bandwidthPreference; its name does not match the getter, so search for it
+		/// under this spelling.
+		/// </summary>
+		public virtual void setBandwidthBandwidthProfilePreference(com.obrotro.wi.types.BandwidthProfilePreference value)
+		{
+			bandwidthPreference = value;
+		}
+
+		public virtual com.obrotro.wi.types.ReconnectOption getReconnectAtLoginAction()
+		{
+			return reconnectAtLoginAction;
+		}
+
+		public virtual void setReconnectAtLoginAction(com.obrotro.wi.types.ReconnectOption value)
+		{
+			reconnectAtLoginAction = value;
+		}
+
+		public virtual com.obrotro.wi.types.ReconnectOption getReconnectButtonAction()
+		{
+			return reconnectButtonAction;
+		}
+
+		public virtual void setReconnectButtonAction(com.obrotro.wi.types.ReconnectOption value)
+		{
+			reconnectButtonAction = value;
+		}
+
+		public virtual java.lang.Boolean getLogoffApps()
+		{
+			return logoffApps;
+		}
+
+		public virtual void setLogoffApps(java.lang.Boolean value)
+		{
+			logoffApps = value;
+		}
+
+		public virtual java.util.HashMap getCurrentFolders()
+		{
+			return currentFolders;
+		}
+
+		public virtual void setCurrentFolders(java.util.HashMap value)
+		{
+			currentFolders = value;
+		}
+
+		public virtual java.util.Locale getLocale()
+		{
+			return locale;
+		}
+
+		public virtual void setLocale(java.util.Locale value)
+		{
+			locale = value;
+		}
+
+		public virtual java.lang.Boolean getForcedClient()
+		{
+			return forcedClient;
+		}
+
+		public virtual void setForcedClient(java.lang.Boolean value)
+		{
+			forcedClient = value;
+		}
+
+		public virtual java.util.HashMap getViewStyles()
+		{
+			return viewStyles;
+		}
+
+		public virtual void setViewStyles(java.util.HashMap value)
+		{
+			viewStyles = value;
+		}
+
+		public virtual com.obrotro.wi.types.CompactApplicationView getCompactViewStyle()
+		{
+			return compactViewStyle;
+		}
+
+		public virtual void setCompactViewStyle(com.obrotro.wi.types.CompactApplicationView value)
+		{
+			compactViewStyle = value;
+		}
+
+		public virtual java.lang.Boolean getShowSearch()
+		{
+			return showSearch;
+		}
+
+		public virtual void setShowSearch(java.lang.Boolean value)
+		{
+			showSearch = value;
+		}
+
+		public virtual java.lang.Boolean getShowHints()
+		{
+			return showHints;
+		}
+
+		public virtual void setShowHints(java.lang.Boolean value)
+		{
+			showHints = value;
+		}
+
+		public virtual java.lang.Boolean getAllowClearTypeRemoting()
+		{
+			return clearTypeRemoting;
+		}
+
+		/// <summary>
+		/// Returns a copy in which every field the filter does not permit is reset to the value in
+		/// defaults; this instance is not changed except through the shared viewStyles map. When a
+		/// field is replaced, a null in defaults replaces the user's value with null.
+		/// </summary>
+		public virtual com.obrotro.wi.UserPreferences restrictedBy(com.obrotro.wi.UserPreferencesFilter filter, com.obrotro.wi.UserPreferences defaults)
+		{
+			com.obrotro.wi.UserPreferences thiz = this;
+			com.obrotro.wi.UserPreferences b;
+			b = new UserPreferences(this);
+			// A null allowed-methods set means no limit. A set that does not contain the current
+			// method, including a null method, falls back to the default.
+			if ((System.Object) (filter.getAllowedAuthMethods()) != null)
+			{
+				if (!filter.getAllowedAuthMethods().contains(b.getAuthMethod()))
+				{
+					b.setAuthMethod(defaults.getAuthMethod());
+				}
+			}
+			if (!filter.getAllowWindowSize())
+			{
+				b.setAppDisplaySizePreference(defaults.getAppDisplaySizePreference());
+			}
+			if (!filter.getAllowKeyPassthrough())
+			{
+				b.setKeyPassthrough(defaults.getKeyPassthrough());
+			}
+			if (!filter.getAllowWindowColors())
+			{
+				b.setColorDepthPreference(defaults.getColorDepthPreference());
+			}
+			if (!filter.getAllowAudio())
+			{
+				b.setAudioQualityPreference(defaults.getAudioQualityPreference());
+			}
+			if (!filter.getAllowPrinterMapping())
+			{
+				b.setPrinterEnabled(defaults.getPrinterEnabled());
+			}
+			if (!filter.getAllowSpecialFolderRedirection())
+			{
+				b.setSpecialFolderRedirectionEnabled(defaults.getSpecialFolderRedirectionEnabled());
+			}
+			if (!filter.getAllowVirtualCOM())
+			{
+				b.setVirtualCOMPortEnabled(defaults.getVirtualCOMPortEnabled());
+			}
+			if (!filter.getAllowLayout())
+			{
+				b.setLayoutType(defaults.getLayoutType());
+			}
+			// When clients are allowed at all, the chosen client must still be in the allowed set
+			// if one is given. When clients are not allowed, the default is used without
+			// consulting that set.
+			if (!filter.getAllowClients())
+			{
+				b.setClientType(defaults.getClientType());
+			}
+			else
+			{
+				if ((System.Object) (filter.getAllowedClients()) != null)
+				{
+					if (!filter.getAllowedClients().contains(b.getClientType()))
+					{
+						b.setClientType(defaults.getClientType());
+					}
+				}
+			}
+			// Copies the default package set so that later edits to b do not change defaults. Null
+			// in defaults stays null.
+			if (!filter.getAllowJICAPackages())
+			{
+				if ((System.Object) (defaults.getJavaClientPackages()) == null)
+				{
+					b.setJavaClientPackages(null);
+				}
+				else
+				{
+					java.util.HashSet newSet = new java.util.HashSet();
+					Sets.addAll((java.util.Set) newSet, (java.util.Collection) defaults.getJavaClientPackages());
+					b.setJavaClientPackages(newSet);
+				}
+			}
+			if (!filter.getAllowBandwidth())
+			{
+				b.setBandwidthBandwidthProfilePreference(defaults.getBandwidthProfilePreference());
+			}
+			if (!filter.getAllowReconnectAtLoginAction())
+			{
+				b.setReconnectAtLoginAction(defaults.getReconnectAtLoginAction());
+			}
+			if (!filter.getAllowReconnectButtonAction())
+			{
+				b.setReconnectButtonAction(defaults.getReconnectButtonAction());
+			}
+			if (!filter.getAllowLogoffAction())
+			{
+				b.setLogoffApps(defaults.getLogoffApps());
+			}
+			if (!filter.getAllowLocale())
+			{
+				b.setLocale(defaults.getLocale());
+			}
+			if (!filter.getAllowRememberFolder())
+			{
+				// rememberFolder, useSilentAuth, compactViewStyle, showSearch, showHints and
+				// clearTypeRemoting are assigned directly because this class offers no setter for
+				// some of them.
+				b.rememberFolder = defaults.rememberFolder;
+			}
+			if (!filter.getAllowSilentAuth())
+			{
+				b.useSilentAuth = defaults.useSilentAuth;
+			}
+			if (!filter.getAllowLoginDomainPreference())
+			{
+				b.setLoginDomainPreference(defaults.getLoginDomainPreference());
+			}
+			if (!filter.getAllowUserToForceClients())
+			{
+				b.setForcedClient(defaults.getForcedClient());
+			}
+			// The view-styles map is shared by reference with this instance, because the copy
+			// constructor does not duplicate it. Filtering b.viewStyles therefore also changes
+			// this object's map and that of any other instance sharing it.
+			thiz.filterViewStyles(b.viewStyles, filter.getAllowedViewStyles());
+			// Unlike most checks here, this one has no allow flag or null guard, so the filter
+			// must supply a non-null compact view style set. If b.compactViewStyle is null, it is
+			// replaced unless the set contains null.
+			if (!filter.getAllowedCompactViewStyles().contains(b.compactViewStyle))
+			{
+				b.compactViewStyle = defaults.compactViewStyle;
+			}
+			if (!filter.getAllowShowSearch())
+			{
+				b.showSearch = defaults.showSearch;
+			}
+			if (!filter.getAllowShowHints())
+			{
+				b.showHints = defaults.showHints;
+			}
+			if (!filter.getAllowClearTypeRemoting())
+			{
+				b.clearTypeRemoting = defaults.clearTypeRemoting;
+			}
+			return b;
+		}
+
+		/// <summary>
+		/// Edits the map in place and returns nothing. A null map is left untouched, and a null
+		/// allowed set removes every entry.
+		/// </summary>
+		private void filterViewStyles(java.util.Map actual, java.util.Set allowed)
+		{
+			if ((System.Object) actual == null)
+			{
+				return;
+			}
+			if ((System.Object) allowed == null)
+			{
+				actual.clear();
+				return;
+			}
+			java.util.Iterator itr;
+			itr = actual.keySet().iterator();
+			while (itr.hasNext())
+			{
+				System.Object key;
+				key = itr.next();
+				// The check is against each entry's value (the style), not its key. Entries whose
+				// style is not allowed are removed through the iterator, because removing them
+				// from the map while walking keySet would break the iteration.
+				if (!allowed.contains(actual.get(key)))
+				{
+					itr.remove();
+				}
+			}
+		}
+
+		/// <summary>
+		/// Values set in overrides win, and any field that is null there is taken from this
+		/// instance. Example: overrides with only layoutType set yields this instance's values with
+		/// that one layout. The package set is copied, but currentFolders and viewStyles are shared
+		/// by reference.
+		/// </summary>
+		public virtual com.obrotro.wi.UserPreferences overriddenBy(com.obrotro.wi.UserPreferences overrides)
+		{
+			UserPreferences b;
+			b = new UserPreferences(overrides);
+			if (b.authMethod == null)
+			{
+				b.authMethod = authMethod;
+			}
+			if (b.appDisplaySizePreference == null)
+			{
+				b.appDisplaySizePreference = appDisplaySizePreference;
+			}
+			if (b.colorDepthPreference == null)
+			{
+				b.colorDepthPreference = colorDepthPreference;
+			}
+			if (b.audioQualityPreference == null)
+			{
+				b.audioQualityPreference = audioQualityPreference;
+			}
+			if (b.printerEnabled == null)
+			{
+				b.printerEnabled = printerEnabled;
+			}
+			if (b.specialFolderRedirectionEnabled == null)
+			{
+				b.specialFolderRedirectionEnabled = specialFolderRedirectionEnabled;
+			}
+			if (b.virtualCOMPortEnabled == null)
+			{
+				b.virtualCOMPortEnabled = virtualCOMPortEnabled;
+			}
+			if (b.rememberFolder == null)
+			{
+				b.rememberFolder = rememberFolder;
+			}
+			if (b.useSilentAuth == null)
+			{
+				b.useSilentAuth = useSilentAuth;
+			}
+			if (b.layoutType == null)
+			{
+				b.layoutType = layoutType;
+			}
+			if (b.clientType == null)
+			{
+				b.clientType = clientType;
+			}
+			// Only copies when this instance has a set, so a null on both sides stays null.
+			if ((System.Object) (b.javaClientPackages) == null)
+			{
+				if ((System.Object) (javaClientPackages) != null)
+				{
+					b.javaClientPackages = new java.util.HashSet();
+					Sets.addAll(b.javaClientPackages, (java.util.Collection) javaClientPackages);
+				}
+			}
+			if (b.keyPassthrough == null)
+			{
+				b.keyPassthrough = keyPassthrough;
+			}
+			if (b.bandwidthPreference == null)
+			{
+				b.bandwidthPreference = bandwidthPreference;
+			}
+			if (b.reconnectAtLoginAction == null)
+			{
+				b.reconnectAtLoginAction = reconnectAtLoginAction;
+			}
+			if (b.reconnectButtonAction == null)
+			{
+				b.reconnectButtonAction = reconnectButtonAction;
+			}
+			if (b.logoffApps == null)
+			{
+				b.logoffApps = logoffApps;
+			}
+			if (b.currentFolders == null)
+			{
+				b.currentFolders = currentFolders;
+			}
+			if (b.locale == null)
+			{
+				b.locale = locale;
+			}
+			if (b.loginDomainPreference == null)
+			{
+				b.loginDomainPreference = loginDomainPreference;
+			}
+			if (b.forcedClient == null)
+			{
+				b.forcedClient = forcedClient;
+			}
+			if (b.viewStyles == null)
+			{
+				b.viewStyles = viewStyles;
+			}
+			if (b.compactViewStyle == null)
+			{
+				b.compactViewStyle = compactViewStyle;
+			}
+			if (b.showSearch == null)
+			{
+				b.showSearch = showSearch;
+			}
+			if (b.showHints == null)
+			{
+				b.showHints = showHints;
+			}
+			if (b.clearTypeRemoting == null)
+			{
+				b.clearTypeRemoting = clearTypeRemoting;
+			}
+			if (b.currentTab == null)
+			{
+				b.currentTab = currentTab;
+			}
+			return b;
+		}
+
+		/// <summary>
+		/// Overwrites every field, including nulls. Only javaClientPackages gets its own set;
+		/// currentFolders, viewStyles and the remaining references are shared with toCopy.
+		/// </summary>
+		public virtual void copyFrom(com.obrotro.wi.UserPreferences toCopy)
+		{
+			authMethod = toCopy.authMethod;
+			appDisplaySizePreference = toCopy.appDisplaySizePreference;
+			keyPassthrough = toCopy.keyPassthrough;
+			colorDepthPreference = toCopy.colorDepthPreference;
+			audioQualityPreference = toCopy.audioQualityPreference;
+			printerEnabled = toCopy.printerEnabled;
+			specialFolderRedirectionEnabled = toCopy.specialFolderRedirectionEnabled;
+			virtualCOMPortEnabled = toCopy.virtualCOMPortEnabled;
+			rememberFolder = toCopy.rememberFolder;
+			useSilentAuth = toCopy.useSilentAuth;
+			layoutType = toCopy.layoutType;
+			clientType = toCopy.clientType;
+			bandwidthPreference = toCopy.bandwidthPreference;
+			reconnectAtLoginAction = toCopy.reconnectAtLoginAction;
+			reconnectButtonAction = toCopy.reconnectButtonAction;
+			logoffApps = toCopy.logoffApps;
+			currentFolders = toCopy.currentFolders;
+			locale = toCopy.locale;
+			if ((System.Object) (toCopy.javaClientPackages) != null)
+			{
+				javaClientPackages = new java.util.HashSet();
+				Sets.addAll(javaClientPackages, (java.util.Collection) toCopy.javaClientPackages);
+			}
+			else
+			{
+				javaClientPackages = null;
+			}
+			loginDomainPreference = toCopy.loginDomainPreference;
+			forcedClient = toCopy.forcedClient;
+			viewStyles = toCopy.viewStyles;
+			compactViewStyle = toCopy.compactViewStyle;
+			showSearch = toCopy.showSearch;
+			showHints = toCopy.showHints;
+			clearTypeRemoting = toCopy.clearTypeRemoting;
+			currentTab = toCopy.currentTab;
+		}
+
+		/// <summary>
+		/// Pushes these preferences into dest. Null enum preferences are passed on as null rather
+		/// than converted, so dest receives "unset".
+		/// </summary>
+		public virtual void updateAccessPrefs(com.obrotro.wing.AccessPrefs dest)
+		{
+			dest.setKeyPassthroughOption(getKeyPassthrough());
+			dest.setBandwidthProfile(bandwidthPreference == null ? null : bandwidthPreference.toBandwidthProfile());
+			dest.setPrinterEnabled(getPrinterEnabled());
+			dest.setSpecialFolderRedirectionEnabled(getSpecialFolderRedirectionEnabled());
+			dest.setVirtualCOMPortEnabled(getVirtualCOMPortEnabled());
+			// The plain COM port setting is only ever TRUE or null, and it is TRUE exactly when
+			// virtual COM is TRUE. A null or FALSE virtualCOMPortEnabled therefore leaves it unset
+			// rather than forcing it off.
+			dest.setCOMPortEnabled(!java.lang.Boolean.TRUE.Equals((System.Object) getVirtualCOMPortEnabled()) ? null : java.lang.Boolean.TRUE);
+			dest.setLocale(locale);
+			dest.setAppDisplaySize(appDisplaySizePreference == null ? null : appDisplaySizePreference.toAppDisplaySize());
+			dest.setColorDepth(colorDepthPreference == null ? null : colorDepthPreference.toColorDepth());
+			dest.setAudioQuality(audioQualityPreference == null ? null : audioQualityPreference.toAudioQuality());
+			// Anything other than TRUE, including null, maps to no font smoothing. So a preference
+			// that was never set turns ClearType off; it does not fall back to the client default.
+			dest.setAllowClearTypeRemoting(!java.lang.Boolean.TRUE.Equals((System.Object) getAllowClearTypeRemoting()) ? com.obrotro.wing.types.ClearTypeRemoting.FONT_SMOOTHING_NONE : com.obrotro.wing.types.ClearTypeRemoting.FONT_SMOOTHING_CLIENT_DEFAULT);
+		}
+
+		public virtual System.String getLoginDomainPreference()
+		{
+			return loginDomainPreference;
+		}
+
+		public virtual void setLoginDomainPreference(System.String value)
+		{
+			loginDomainPreference = value;
+		}
+
+		public virtual System.String getCurrentTab()
+		{
+			return currentTab;
+		}
+
+		public virtual void setCurrentTab(System.String value)
+		{
+			currentTab = value;
+		}
+
+		/// <summary>
+		/// Merges into dest, so keys already in dest that the store does not write are kept.
+		/// </summary>
+		public virtual void saveTo(java.util.Map dest)
+		{
+			java.util.Map prefs;
+			prefs = com.obrotro.wi.UserPreferencesStore.serialize(this);
+			dest.putAll(prefs);
+		}
+
+		/// <summary>
+		/// Diagnostic dump, one field per line. clearTypeRemoting is not included.
+		/// </summary>
+		public override System.String ToString()
+		{
+			return new java.lang.StringBuffer().append("Auth Method: ").append((System.Object) authMethod).append("\n").append("App Display Size Preference: ").append((System.Object) appDisplaySizePreference).append("\n").append("Windows Key Passthrough: ").append((System.Object) keyPassthrough).append("\n").append("Color Depth Preference: ").append((System.Object) colorDepthPreference).append("\n").append("Audio Quality Preference: ").append((System.Object) audioQualityPreference).append("\n").append("Printer Mapping: ").append((System.Object) printerEnabled).append("\n").append("Special Folder Redirection: ").append((System.Object) specialFolderRedirectionEnabled).append("\n").append("Virtual COM Port Emulation: ").append((System.Object) virtualCOMPortEnabled).append("\n").append("Remember Folder: ").append((System.Object) rememberFolder).append("\n").append("Silent Authentication: ").append((System.Object) useSilentAuth).append("\n").append("Layout Type: ").append((System.Object) layoutType).append("\n").append("Client Type: ").append((System.Object) clientType).append("\n").append("Java Packages: ").append((System.Object) javaClientPackages).append("\n").append("Bandwidth: ").append((System.Object) bandwidthPreference).append("\n").append("Reconnect At Login: ").append((System.Object) reconnectAtLoginAction).append("\n").append("Reconnect Button: ").append((System.Object) reconnectButtonAction).append("\n").append("Logoff Apps: ").append((System.Object) logoffApps).append("\n").append("Current Folders: ").append((System.Object) currentFolders).append("\n").append("Locale: ").append((System.Object) locale).append("\n").append("Prefered Login Domain: ").append(loginDomainPreference).append("\n").append("Forced Client: ").append((System.Object) forcedClient).append("\n").append("View Styles: ").append((System.Object) viewStyles).append("\n").append("Compact View Style: ").append((System.Object) compactViewStyle).append("\n").append("Show Search: ").append((System.Object) showSearch).append("\n").append("Show Hints: ").append((System.Object) showHints).append("\n").append("Current Tab: ").append(currentTab).append("\n").ToString();
+		}
+	}
+
+}

@@ -1,0 +1,82 @@
+namespace com.obrotro.wi.types {
+     using com.obrotro.wing;
+     using com.obrotro.wing.dc;
+     using com.obrotro.wing.support;
+     using com.obrotro.wing.types;
+     using com.obrotro.wing.util;
+     
+     using Native = com.ms.lang.Native;
+     
+     using System.Security;
+
+    using viewer = com.obrotro.wing.ui;
+    using weblayer = com.obrotro.wing.ui.weblayer;
+
+	/// <summary>
+	/// Maps each audio quality option in configuration text to the matching AudioQuality value. The
+	/// static fields are not assigned in the shown code, so fromString depends on them being set
+	/// before it is called.
+	/// </summary>
+	public class AudioQualityPreference {
+
+	    private com.obrotro.wing.types.AudioQuality audioQuality;
+	    private string audioQualityString;
+	
+		public static AudioQualityPreference NO_PREFERENCE;
+		public static AudioQualityPreference HIGH;
+		public static AudioQualityPreference MEDIUM;
+		public static AudioQualityPreference LOW;
+		public static AudioQualityPreference OFF;
+
+		private AudioQualityPreference(com.obrotro.wing.types.AudioQuality audioQuality, string audioQualityString) {
+			this.audioQuality = null;
+			this.audioQualityString = null;
+			this.audioQuality = audioQuality;
+			this.audioQualityString = audioQualityString;
+		}
+		
+		public virtual com.obrotro.wing.types.AudioQuality toAudioQuality() {
+			return audioQuality;
+		}
+
+        public override string ToString() { 
+			return audioQualityString;
+		}
+		
+		[com.ms.vjsharp.cor.JavaFlags(25)]
+		public static AudioQualityPreference fromString(string audioQuality) {
+			// Every test runs even after a match, so if two options ever shared text the later one
+			// would win. Matching ignores case, and no match gives null.
+			AudioQualityPreference preference = null;
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NO_PREFERENCE.ToString(), (object) audioQuality)) {
+				preference = NO_PREFERENCE;
+			}
+			
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(HIGH.ToString(), (object) audioQuality)) {
+				preference = HIGH;
+			}
+			
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(MEDIUM.ToString(), (object) audioQuality)) {
+				preference = MEDIUM;
+			}
+			
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(LOW.ToString(), (object) audioQuality)) {
+				preference = LOW;
+			}
+			
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(OFF.ToString(), (object) audioQuality)) {
+				preference = OFF;
+			}
+
+			return preference;
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(4227077)]
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		public virtual object MemberwiseClone() {
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
+			object copy = base.MemberwiseClone();
+			return copy;
+		}
+    }
+}

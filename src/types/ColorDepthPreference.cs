@@ -1,0 +1,69 @@
+namespace com.obrotro.wi.types {
+     using com.obrotro.wing;
+     using com.obrotro.wing.dc;
+     using com.obrotro.wing.support;
+     using com.obrotro.wing.types;
+     using com.obrotro.wing.util;
+     
+     using Native = com.ms.lang.Native;
+     
+     using System.Security;
+
+    using viewer = com.obrotro.wing.ui;
+    using weblayer = com.obrotro.wing.ui.weblayer;
+
+	/// <summary>
+	/// Maps colour depth options in configuration text to ColorDepth values. The static fields are
+	/// not assigned in the shown code and must be set before fromString is used.
+	/// </summary>
+	public class ColorDepthPreference {
+	    private com.obrotro.wing.types.ColorDepth colorDepth;
+	    private string colorDepthString;
+	    
+	    public static ColorDepthPreference COLOR_HIGH;
+	    public static ColorDepthPreference COLOR_TRUE;
+		public static ColorDepthPreference NO_PREFERENCE;
+
+		private ColorDepthPreference(com.obrotro.wing.types.ColorDepth colorDepth, string colorDepthString) {
+			this.colorDepth = null;
+			this.colorDepthString = null;
+			this.colorDepth = colorDepth;
+			this.colorDepthString = colorDepthString;
+		}
+		
+		public virtual com.obrotro.wing.types.ColorDepth toColorDepth() {
+			return colorDepth;
+		}
+
+        public override string ToString() {
+			return colorDepthString;
+		}
+
+		public static ColorDepthPreference fromString(string colorDepth) {
+			// Returns on the first case-insensitive match, checking NO_PREFERENCE, then
+			// COLOR_TRUE, then COLOR_HIGH; unknown text gives null.
+			ColorDepthPreference preference = null;
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NO_PREFERENCE.ToString(), (object) colorDepth)) {
+				return NO_PREFERENCE;
+			}
+			
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(COLOR_TRUE.ToString(), (object) colorDepth)) {
+				return COLOR_TRUE;
+			}
+			
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(COLOR_HIGH.ToString(), (object) colorDepth)) {
+				return COLOR_HIGH;
+			}
+
+			return preference;
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(4227077)]
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		public virtual object MemberwiseClone() {
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
+			object copy = base.MemberwiseClone();
+			return copy;
+		}
+    }
+}

@@ -1,0 +1,87 @@
+namespace com.obrotro.wi.types {
+     using com.obrotro.wing;
+     using com.obrotro.wing.dc;
+     using com.obrotro.wing.support;
+     using com.obrotro.wing.types;
+     using com.obrotro.wing.util;
+     
+     using Native = com.ms.lang.Native;
+     
+     using System.Security;
+
+    using viewer = com.obrotro.wing.ui;
+    using weblayer = com.obrotro.wing.ui.weblayer;
+
+	/// <summary>
+	/// Authentication methods read from configuration text, compared by name. The static fields are
+	/// not assigned in the shown code and must be set before fromString is used.
+	/// </summary>
+	public sealed class IcaAuthType {
+		private string name;
+		public static readonly IcaAuthType ANONYMOUS;
+		public static readonly IcaAuthType EXPLICIT;
+		public static readonly IcaAuthType SMARTCARD;
+		public static readonly IcaAuthType PASSTHROUGH;
+		public static readonly IcaAuthType SMARTCARD_PASSTHROUGH;
+		public static readonly IcaAuthType KERBEROS_PASSTHROUGH;
+
+		private IcaAuthType(string name) {
+			this.name = null;
+			this.name = name;
+		}
+
+        public override string ToString() { 
+			return name;
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(25)]
+		public static IcaAuthType fromString(string str) {
+			// Each name is checked in turn, ignoring case, and the first match wins. Distinct
+			// names are needed so each method can be reached; an unknown name gives null.
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ANONYMOUS.ToString(), (object) str)) {
+				return ANONYMOUS;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(EXPLICIT.ToString(), (object) str)) {
+				return EXPLICIT;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SMARTCARD.ToString(), (object) str)) {
+				return SMARTCARD;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(PASSTHROUGH.ToString(), (object) str)) {
+				return PASSTHROUGH;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SMARTCARD_PASSTHROUGH.ToString(), (object) str)) {
+				return SMARTCARD_PASSTHROUGH;
+			} else {
+				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(KERBEROS_PASSTHROUGH.ToString(), (object) str) ? KERBEROS_PASSTHROUGH : null;
+			}
+		}
+
+		/// <summary>
+		/// Equality is by exact name, while fromString ignores case. An instance built with a
+		/// differently cased name would parse the same but not be equal.
+		/// </summary>
+		public override bool Equals(object obj) {
+			if (!(obj is IcaAuthType)) {
+				return false;
+			} else {
+				IcaAuthType other = (IcaAuthType) obj;
+				return Objects.equals((object) this.name, (object) other.name);
+			}
+		}
+
+		public override int GetHashCode() {
+			// The seed is XORed with the name's hash; a null name hashes to the seed alone.
+			int hash = 1637218987;
+			if (this.name != null) {
+				hash ^= com.ms.vjsharp.lang.StringImpl.hashCode(this.name);
+			}
+			
+			return hash;
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[com.ms.vjsharp.cor.JavaFlags(4227077)]
+		public object MemberwiseClone() {
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
+			object copy = base.MemberwiseClone();
+			return copy;
+		}
+    }
+}

@@ -1,0 +1,55 @@
+namespace com.obrotro.wi.types {
+     using com.obrotro.wing;
+     using com.obrotro.wing.dc;
+     using com.obrotro.wing.support;
+     using com.obrotro.wing.types;
+     using com.obrotro.wing.util;
+     
+     using Native = com.ms.lang.Native;
+     
+     using System.Security;
+
+    using viewer = com.obrotro.wing.ui;
+    using weblayer = com.obrotro.wing.ui.weblayer;
+
+	/// <summary>
+	/// Install caption setting read from configuration text. The static fields are not assigned in
+	/// the shown code and must be set before fromString is used.
+	/// </summary>
+	public sealed class InstallCaptionState {
+		private string name;
+		public static readonly InstallCaptionState AUTO;
+		public static readonly InstallCaptionState QUIET;
+		public static readonly InstallCaptionState OFF;
+
+		private InstallCaptionState(string name) {
+			this.name = null;
+			this.name = name;
+		}
+
+        public override string ToString() { 
+			return this.name;
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(25)]
+		public static InstallCaptionState fromString(string str) {
+			// Checks AUTO, then QUIET, then OFF, ignoring case; anything else, including null,
+			// gives null.
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(AUTO.ToString(), (object) str)) {
+				return AUTO;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(QUIET.ToString(), (object) str)) {
+				return QUIET;
+			} else {
+				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(OFF.ToString(), (object) str) ? OFF : null;
+			}
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[com.ms.vjsharp.cor.JavaFlags(4227077)]
+		public object MemberwiseClone() {
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
+			object copy = base.MemberwiseClone();
+			return copy;
+		}
+    }
+}

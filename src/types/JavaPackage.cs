@@ -1,0 +1,70 @@
+namespace com.obrotro.wi.types {
+     using com.obrotro.wing;
+     using com.obrotro.wing.dc;
+     using com.obrotro.wing.support;
+     using com.obrotro.wing.types;
+     using com.obrotro.wing.util;
+     
+     using Native = com.ms.lang.Native;
+     
+     using System.Security;
+
+    using viewer = com.obrotro.wing.ui;
+    using weblayer = com.obrotro.wing.ui.weblayer;
+
+	/// <summary>
+	/// Optional client packages named in configuration text. The static fields are not assigned in
+	/// the shown code and must be set before fromString is used.
+	/// </summary>
+	public sealed class JavaPackage {
+		private string name;
+		public static readonly JavaPackage AUDIO;
+		public static readonly JavaPackage CLIENT_DRIVE_MAPPING;
+		public static readonly JavaPackage CLIPBOARD;
+		public static readonly JavaPackage CONFIG_UI;
+		public static readonly JavaPackage PRINTER_MAPPING;
+		public static readonly JavaPackage SECURE_ICA;
+		public static readonly JavaPackage SSL;
+		public static readonly JavaPackage ZERO_LATENCY;
+
+		private JavaPackage(string name) {
+			this.name = null;
+			this.name = name;
+		}
+
+        public override string ToString() { 
+			return name;
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(25)]
+		public static JavaPackage fromString(string str) {
+			// Each name is checked in turn, ignoring case; the first match wins and an unknown
+			// name gives null. A new package needs both a field and a branch here.
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(AUDIO.ToString(), (object) str)) {
+				return AUDIO;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(CLIENT_DRIVE_MAPPING.ToString(), (object) str)) {
+				return CLIENT_DRIVE_MAPPING;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(CLIPBOARD.ToString(), (object) str)) {
+				return CLIPBOARD;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(CONFIG_UI.ToString(), (object) str)) {
+				return CONFIG_UI;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(PRINTER_MAPPING.ToString(), (object) str)) {
+				return PRINTER_MAPPING;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SECURE_ICA.ToString(), (object) str)) {
+				return SECURE_ICA;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SSL.ToString(), (object) str)) {
+				return SSL;
+			} else {
+				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ZERO_LATENCY.ToString(), (object) str) ? ZERO_LATENCY : null;
+			}
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[com.ms.vjsharp.cor.JavaFlags(4227077)]
+		public object MemberwiseClone() {
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
+			object copy = base.MemberwiseClone();
+			return copy;
+		}
+    }
+}

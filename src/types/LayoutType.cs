@@ -1,0 +1,58 @@
+namespace com.obrotro.wi.types {
+     using com.obrotro.wing;
+     using com.obrotro.wing.dc;
+     using com.obrotro.wing.support;
+     using com.obrotro.wing.types;
+     using com.obrotro.wing.util;
+     
+     using Native = com.ms.lang.Native;
+     
+     using System.Security;
+
+    using viewer = com.obrotro.wing.ui;
+    using weblayer = com.obrotro.wing.ui.weblayer;
+
+	/// <summary>
+	/// Layout type read from configuration text. The static fields are not assigned in the shown
+	/// code and must be set before fromString is used.
+	/// </summary>
+	public sealed class LayoutType {
+
+		private string name;
+		public static readonly LayoutType AUTO;
+		public static readonly LayoutType NORMAL;
+		public static readonly LayoutType COMPACT;
+		private LayoutType(string name) {
+			this.name = null;
+			this.name = name;
+		}
+
+        public override string ToString() { 
+			return name;
+		}
+		
+		[com.ms.vjsharp.cor.JavaFlags(25)]
+		public static LayoutType fromString(string str) {
+			// Checked in the order AUTO, NORMAL, COMPACT, ignoring case; no match gives null
+			// rather than a default.
+			LayoutType layoutType = null;
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(AUTO.ToString(), (object) str)) {
+				layoutType = AUTO;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NORMAL.ToString(), (object) str)) {
+				layoutType = NORMAL;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(COMPACT.ToString(), (object) str)) {
+				layoutType = COMPACT;
+			}
+
+			return layoutType;
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[com.ms.vjsharp.cor.JavaFlags(4227077)]
+		public object MemberwiseClone() {
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
+			object copy = base.MemberwiseClone();
+			return copy;
+		}
+    }
+}

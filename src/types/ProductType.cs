@@ -1,0 +1,57 @@
+namespace com.obrotro.wi.types {
+     using com.obrotro.wing;
+     using com.obrotro.wing.dc;
+     using com.obrotro.wing.support;
+     using com.obrotro.wing.types;
+     using com.obrotro.wing.util;
+     
+     using Native = com.ms.lang.Native;
+     
+     using System.Security;
+
+    using viewer = com.obrotro.wing.ui;
+    using weblayer = com.obrotro.wing.ui.weblayer;
+
+	/// <summary>
+	/// Product types, parsed by scanning the private ALL_INSTANCES array, which must list every
+	/// type and be filled before fromString runs.
+	/// </summary>
+	public sealed class ProductType {
+		public static readonly ProductType XEN_APP;
+		public static readonly ProductType XEN_DESKTOP;
+		private static readonly ProductType[] ALL_INSTANCES;
+
+		private string name;
+
+		private ProductType(string name) {
+			this.name = null;
+			this.name = name;
+		}
+
+        public override string ToString() { 
+			return name;
+		}
+
+		public static ProductType fromString(string str) {
+			// Matching ignores case and stops at the first hit; no match gives null.
+			ProductType productType = null;
+
+			for(int i = 0; i < ALL_INSTANCES.Length; ++i) {
+				if(com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ALL_INSTANCES[i].ToString(), (object)str)) {
+					productType = ALL_INSTANCES[i];
+					break;
+				}
+			}
+
+			return productType;
+		}
+
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		[com.ms.vjsharp.cor.JavaFlags(4227077)]
+		public object MemberwiseClone() {
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
+			object copy = base.MemberwiseClone();
+			return copy;
+		}
+    }
+}

@@ -1,0 +1,54 @@
+namespace com.obrotro.wi.types {
+     using com.obrotro.wing;
+     using com.obrotro.wing.dc;
+     using com.obrotro.wing.support;
+     using com.obrotro.wing.types;
+     using com.obrotro.wing.util;
+     
+     using Native = com.ms.lang.Native;
+     
+     using System.Security;
+
+    using viewer = com.obrotro.wing.ui;
+    using weblayer = com.obrotro.wing.ui.weblayer;
+
+	/// <summary>
+	/// Branding choice for the user interface, read from configuration text. The static fields are
+	/// not assigned in the shown code and must be set before fromString is used.
+	/// </summary>
+	public sealed class UserInterfaceBranding {
+		private string name;
+		public static readonly UserInterfaceBranding APPLICATIONS;
+		public static readonly UserInterfaceBranding DESKTOPS;
+
+		private UserInterfaceBranding(string name) {
+			this.name = null;
+			this.name = name;
+		}
+
+        public override string ToString() { 
+			return name;
+		}
+		
+		[com.ms.vjsharp.cor.JavaFlags(25)]
+		public static UserInterfaceBranding fromString(string str) {
+			// Matching ignores case; unknown or null text gives null.
+			UserInterfaceBranding branding = null;
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(APPLICATIONS.ToString(), (object) str)) {
+				branding = APPLICATIONS;
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DESKTOPS.ToString(), (object) str)) {
+				branding = DESKTOPS;
+			}
+			
+			return branding;
+		}
+
+		[com.ms.vjsharp.cor.JavaFlags(4227077)]
+		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
+		public object MemberwiseClone() {
+			com.ms.vjsharp.lang.ObjectImpl.clone(this);
+			object copy = base.MemberwiseClone();
+			return copy;
+		}
+    }
+}
