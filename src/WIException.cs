@@ -2,7 +2,6 @@ using System;
 
 namespace com.obrotro.wi
 {
-    using java.lang;
 
     /// <summary>
     /// Holds a message key instead of display text; the key also goes to the base message.
@@ -48,7 +47,7 @@ namespace com.obrotro.wi
 
         [com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
         [com.ms.vjsharp.cor.JavaFlags(4227077)]
-        public override object MemberwiseClone()
+        public new object MemberwiseClone()
         {
             // Calls the Java clone check first, which can throw CloneNotSupportedException before
             // the shallow copy is made.

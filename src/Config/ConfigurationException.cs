@@ -1,6 +1,6 @@
 namespace com.obrotro.wi.config {
 	
-	using WIException = com.obrotro.wi.util.WIException;
+	using WIException = com.obrotro.wi.WIException;
 	
 	/// <summary> Thrown when there is a problem while processing the
 	/// configuration data.
@@ -14,7 +14,7 @@ namespace com.obrotro.wi.config {
 		public ConfigurationException(System.String messageKey):base(messageKey) {
 		}
 		
-		public ConfigurationException(System.String messageKey, System.Object[] args):base(messageKey, args) {
+		public ConfigurationException(System.String messageKey, params System.Object[] args):base(messageKey, args) {
 		}
 	}
 }

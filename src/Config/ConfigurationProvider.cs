@@ -2,7 +2,6 @@ using System;
 
 namespace com.obrotro.wi.config
 {
-    using java.lang;
     using java.util;
 
 

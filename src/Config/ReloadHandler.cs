@@ -1,6 +1,5 @@
 namespace com.obrotro.wi.config
 {
-	using java.lang;
 	
 	
 	[com.ms.vjsharp.cor.JavaInterface]

@@ -45,6 +45,7 @@ namespace com.obrotro.wi.config
 		private ReloadHandler reloadHandler;
 		private com.obrotro.wi.types.ConfigurationSource configSource;
 		private string siteIdRoot;
+		private string configurationLocation;
 		private java.util.Locale defaultLocale;
 		private string reloadPagePath;
 		private string technology;
@@ -116,6 +117,7 @@ namespace com.obrotro.wi.config
 			this.envAdaptor = envAdaptor;
 			this.reloadHandler = reloadHandler;
 			this.siteIdRoot = siteIdRoot;
+			this.configurationLocation = configurationLocation;
 			this.defaultLocale = defaultLocale;
 			this.technology = technology;
 			this.productType = productType;
@@ -132,6 +134,16 @@ namespace com.obrotro.wi.config
 			this.reloadPagePath = reloadPagePath;
 			configSource = com.obrotro.wi.types.ConfigurationSource.parseBootstrapConfigurationLocationStr
 				(configurationLocation);
+		}
+
+		public virtual string getConfigurationLocation()
+		{
+			return configurationLocation;
+		}
+
+		public virtual java.util.Locale getDefaultLocale()
+		{
+			return defaultLocale;
 		}
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -719,7 +731,7 @@ namespace com.obrotro.wi.config
 				}
 			}
 
-			public override object MemberwiseClone()
+			public new object MemberwiseClone()
 			{
 				com.ms.vjsharp.lang.ObjectImpl.clone(this);
 				return base.MemberwiseClone();

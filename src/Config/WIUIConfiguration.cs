@@ -2,7 +2,6 @@ using System.Collections;
 
 namespace com.obrotro.wi.config
 {
-	using UIConfiguration = com.obrotro.wing.ui.config.UIConfiguration;
 	using ApplicationView = com.obrotro.wi.types.ApplicationView;
 	using CompactApplicationView = com.obrotro.wi.types.CompactApplicationView;
 	using LayoutMode = com.obrotro.wi.types.LayoutMode;

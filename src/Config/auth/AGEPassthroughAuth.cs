@@ -17,7 +17,7 @@ namespace com.obrotro.wi.config.auth
         
         [System.Obsolete()]
         public AGEPassthroughAuth() : 
-                base(com.obrotro.wi.types.MPSAuthType.EXPLICIT, null)
+                base(com.obrotro.wi.types.IcaAuthType.EXPLICIT, null, null)
         {
             this.webServiceURL = null;
             this.promptPassword = false;

@@ -25,7 +25,7 @@ namespace com.obrotro.wi.config.auth
         /// global logout enabled.
         /// </summary>
         public FederatedAuth() : 
-                base(MPSAuthType.EXPLICIT, null)
+                base(IcaAuthType.EXPLICIT, null, null)
         {
             // Global logout is on by default, so a new instance already tells clients to log out
             // globally until setGlobalLogout(false) is called.

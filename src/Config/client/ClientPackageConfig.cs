@@ -270,8 +270,8 @@ namespace com.obrotro.wi.config.client {
             java.util.Iterator entries = pairs.entrySet().iterator();
             while (entries.hasNext()) {
                 java.util.Map.Entry entry = (java.util.Map.Entry)entries.next();
-                this.addKeyAndValue(__n214b0f1c28eed475ce67c68b.genCastToString((object)entry.getKey()), 
-                    __n214b0f1c28eed475ce67c68b.genCastToString((object)entry.getValue()));
+                this.addKeyAndValue((string)entry.getKey(), 
+                    (string)entry.getValue());
             }
         }
         /// <summary>

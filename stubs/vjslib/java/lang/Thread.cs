@@ -1,0 +1,37 @@
+// Stand-in for the Visual J# class library (vjslib): java.lang.Thread over System.Threading.Thread.
+namespace java.lang
+{
+    public class Thread
+    {
+        private readonly global::System.Threading.Thread thread;
+
+        public Thread()
+        {
+            thread = new global::System.Threading.Thread(run);
+        }
+
+        public virtual void run() { }
+
+        public void start() { thread.Start(); }
+
+        public void setDaemon(bool on) { thread.IsBackground = on; }
+
+        public void join(long millis)
+        {
+            if (millis == 0) thread.Join();
+            else thread.Join(global::System.TimeSpan.FromMilliseconds(millis));
+        }
+
+        public static void sleep(long millis)
+        {
+            try
+            {
+                global::System.Threading.Thread.Sleep(global::System.TimeSpan.FromMilliseconds(millis));
+            }
+            catch (global::System.Threading.ThreadInterruptedException)
+            {
+                throw new InterruptedException();
+            }
+        }
+    }
+}
