@@ -189,10 +189,8 @@ namespace com.obrotro.wi.config
                 // Throws if this instance has no authentication configuration, because the
                 // constructor leaves it null.
                 authenticationSettingChanged = !getAuthenticationConfiguration().Equals(newConfig.getAuthenticationConfiguration());
-                // The current values are passed as the first argument, so the size test in
-                // hasFarmConfigChanged runs on the current map, not the incoming one.
-                recoveryFarmChanged = hasFarmConfigChanged(recoveryFarmConfig, newConfig.getRecoveryFarmConfiguration(), true);
-                configurationChanged = hasFarmConfigChanged(farmConfig, newConfig.getFarmConfiguration(), false);
+                recoveryFarmChanged = hasFarmConfigChanged(newConfig.getRecoveryFarmConfiguration(), recoveryFarmConfig, true);
+                configurationChanged = hasFarmConfigChanged(newConfig.getFarmConfiguration(), farmConfig, false);
                 groupsChanged = hasGroupsChanged(farmGroups, newConfig.getFarmGroupsConfiguration());
                 bool hasCriticalUpdates = configurationChanged || recoveryFarmChanged || authenticationSettingChanged || groupsChanged;
 
