@@ -46,7 +46,7 @@ namespace com.obrotro.wi
 		private System.String currentTab;
 		private java.util.HashMap currentFolders;
 		private java.util.Locale locale;
-		private static readonly com.obrotro.wi.types.JavaPackage[] DEFAULT_JAVA_PACKAGES;
+		private static readonly com.obrotro.wi.types.JavaPackage[] DEFAULT_JAVA_PACKAGES = { com.obrotro.wi.types.JavaPackage.PRINTER_MAPPING, com.obrotro.wi.types.JavaPackage.SSL, com.obrotro.wi.types.JavaPackage.AUDIO, com.obrotro.wi.types.JavaPackage.CLIENT_DRIVE_MAPPING, com.obrotro.wi.types.JavaPackage.CLIPBOARD, com.obrotro.wi.types.JavaPackage.SECURE_ICA, com.obrotro.wi.types.JavaPackage.ZERO_LATENCY };
 		private System.String loginDomainPreference;
 		private java.lang.Boolean forcedClient;
 		private java.lang.Boolean showSearch;

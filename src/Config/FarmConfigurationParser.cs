@@ -27,7 +27,7 @@ namespace com.obrotro.wi.config
         /// Static and shared by every call, so two builds running at once would see each other's
         /// names.
         /// </summary>
-        private static java.util.Set storedFarmNames;
+        private static java.util.Set storedFarmNames = new java.util.HashSet();
 
         private FarmConfigurationParser() { }
 
@@ -214,6 +214,82 @@ namespace com.obrotro.wi.config
         public override System.String ToString()
         {
             return ObjectImpl.jloToString(this);
+        }
+
+        /// <summary>
+        /// Reads one farm line, for example
+        /// "server1,server2:8080,Name:Farm1,XMLPort:80,Transport:HTTP,SSLRelayPort:443". Entries
+        /// that start with an option name and a colon are options (names ignore case); every other
+        /// entry is the address of an XML service, whose port is XMLPort unless it gives its own.
+        /// Defaults: XMLPort 80, Transport HTTP, SSLRelayPort 443, BypassDuration 60, LoadBalance
+        /// as the site's server load balancing, TicketTimeToLive and RADETicketTimeToLive 200.
+        /// Returns null when the key is absent, else { farm name, MPSFarmConfig }.
+        /// </summary>
+        private static object[] buildSingleFarmConfig(Configuration cfg, java.util.Map settings, System.String farmKey)
+        {
+            System.String farmConfStr = (System.String)settings.get(farmKey);
+            if (farmConfStr == null)
+                return null;
+
+            System.String farmName = parseFarmName(farmConfStr, "NAME:");
+
+            int xmlPort = 80;
+            XMLServiceTransport transport = XMLServiceTransport.HTTP;
+            int sslRelayPort = 443;
+            int bypassDuration = 60;
+            bool loadBalance = cfg.getGlobalConfig().getServerLoadBalancing();
+            int ticketTimeToLive = 200;
+            int radeTicketTimeToLive = 200;
+            java.util.List serverEntries = new java.util.ArrayList();
+
+            System.String[] exprs = com.obrotro.wing.util.Strings.split(farmConfStr, ',');
+            foreach (System.String expr in exprs)
+            {
+                System.String entry = expr.Trim();
+                System.String upperEntry = entry.ToUpper();
+                // The text after the option's colon.
+                System.String value = entry.Substring(entry.IndexOf(':') + 1).Trim();
+                if (entry.Length == 0 || upperEntry.StartsWith("NAME:", StringComparison.Ordinal))
+                    continue;
+
+                if (upperEntry.StartsWith("XMLPORT:", StringComparison.Ordinal))
+                    xmlPort = ConfigurationParser.parsePort(value, "InvalidServicePort");
+                else if (upperEntry.StartsWith("TRANSPORT:", StringComparison.Ordinal))
+                    transport = parseTransport(value.Length == 0 ? null : value);
+                else if (upperEntry.StartsWith("SSLRELAYPORT:", StringComparison.Ordinal))
+                    sslRelayPort = ConfigurationParser.parsePort(value, "InvalidServicePort");
+                else if (upperEntry.StartsWith("BYPASSDURATION:", StringComparison.Ordinal))
+                    bypassDuration = parseNonNegative(value, "InvalidBypassDuration");
+                else if (upperEntry.StartsWith("LOADBALANCE:", StringComparison.Ordinal))
+                    loadBalance = ConfigurationParser.parseOnOff(value, "LoadBalance");
+                else if (upperEntry.StartsWith("TICKETTIMETOLIVE:", StringComparison.Ordinal))
+                    ticketTimeToLive = parseNonNegative(value, "InvalidTimeout");
+                else if (upperEntry.StartsWith("RADETICKETTIMETOLIVE:", StringComparison.Ordinal))
+                    radeTicketTimeToLive = parseNonNegative(value, "InvalidTimeout");
+                else
+                    serverEntries.add(entry);
+            }
+
+            if (serverEntries.isEmpty())
+                throw new ConfigurationException(MSGKEY_NO_XML_SERVICE, farmName);
+
+            // Read last, so that an XMLPort given after the servers still applies to them.
+            java.util.List xmlServices = new java.util.ArrayList();
+            java.util.Iterator it = serverEntries.iterator();
+            while (it.hasNext())
+                xmlServices.add(ConfigurationParser.parseServiceAddress((System.String)it.next(), xmlPort));
+
+            MPSFarmConfig farmCfg = new MPSFarmConfig(farmName, xmlServices, transport, sslRelayPort, bypassDuration,
+                loadBalance, ticketTimeToLive, radeTicketTimeToLive);
+            return new object[] { farmName, farmCfg };
+        }
+
+        private static int parseNonNegative(System.String str, System.String msgKey)
+        {
+            int n = ConfigurationParser.parseInteger(str, msgKey);
+            if (n < 0)
+                throw new ConfigurationException(msgKey, str);
+            return n;
         }
     }
 }

@@ -58,6 +58,32 @@ namespace com.obrotro.wi.config
         }
         
         /// <summary>
+        /// From the raw SHOWPASSWORDEXPIRYWARNING and PASSWORDEXPIRYWARNINGPERIOD settings; either
+        /// may be null, which gives the default mode or period.
+        /// </summary>
+        [JavaThrownExceptions("1;com/obrotro/wi/config/ConfigurationException;")]
+        public PasswordExpiryWarningPolicy(string showPasswordExpiryWarning, string passwordExpiryWarningPeriod)
+        {
+            this.warnMode = null;
+            this.defaultMode = ShowPasswordExpiryWarning.NEVER;
+            this.warnPeriod = 0;
+            this.defaultPeriod = 14;
+            this.warnMode = this.parseShowPasswordExpiryWarning(showPasswordExpiryWarning);
+            try
+            {
+                this.warnPeriod = this.parseExpiryWarningPeriod(passwordExpiryWarningPeriod);
+            }
+            catch (javaLang.NumberFormatException)
+            {
+                throw new ConfigurationException(MSGKEY_INVALID_PASSWORD_EXPIRY_WARN_PERIOD, passwordExpiryWarningPeriod);
+            }
+            if (!this.isValidPeriod(this.warnPeriod))
+            {
+                throw new ConfigurationException(MSGKEY_INVALID_PASSWORD_EXPIRY_WARN_PERIOD, new javaLang.Integer(warnPeriod));
+            }
+        }
+        
+        /// <summary>
         /// Returns false for a null or failed validation. Only SUCCESS and SUCCESS_IN_EXPIRY_PERIOD
         /// can trigger a warning.
         /// </summary>

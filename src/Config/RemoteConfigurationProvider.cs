@@ -334,6 +334,7 @@ namespace com.obrotro.wi.config
 				envAdaptor.getDiagnosticLogger().log(com.obrotro.wing.MessageType.ERROR, new com.obrotro.wing.util.LocalizableString
 					(bundleFactory, MSGKEY_CONF_LOAD_THREAD_ERROR), wrappedByE);
 				configurationsBeingFetched = false;
+				reloadWorker = null;
 			}
 		}
 

@@ -1,32 +1,25 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>
-	/// Maps each audio quality option in configuration text to the matching AudioQuality value. The
-	/// static fields are not assigned in the shown code, so fromString depends on them being set
-	/// before it is called.
+	/// Maps each audio quality option in configuration text to the matching AudioQuality value.
 	/// </summary>
 	public class AudioQualityPreference {
 
 	    private com.obrotro.wing.types.AudioQuality audioQuality;
 	    private string audioQualityString;
 	
-		public static AudioQualityPreference NO_PREFERENCE;
-		public static AudioQualityPreference HIGH;
-		public static AudioQualityPreference MEDIUM;
-		public static AudioQualityPreference LOW;
-		public static AudioQualityPreference OFF;
+		public static AudioQualityPreference NO_PREFERENCE = new AudioQualityPreference(null, "NoPreference");
+		public static AudioQualityPreference HIGH = new AudioQualityPreference(AudioQuality.HIGH, AudioQuality.HIGH.ToString());
+		public static AudioQualityPreference MEDIUM = new AudioQualityPreference(AudioQuality.MEDIUM, AudioQuality.MEDIUM.ToString());
+		public static AudioQualityPreference LOW = new AudioQualityPreference(AudioQuality.LOW, AudioQuality.LOW.ToString());
+		public static AudioQualityPreference OFF = new AudioQualityPreference(AudioQuality.OFF, AudioQuality.OFF.ToString());
 
 		private AudioQualityPreference(com.obrotro.wing.types.AudioQuality audioQuality, string audioQualityString) {
 			this.audioQuality = null;

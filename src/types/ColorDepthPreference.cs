@@ -1,28 +1,22 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>
-	/// Maps colour depth options in configuration text to ColorDepth values. The static fields are
-	/// not assigned in the shown code and must be set before fromString is used.
+	/// Maps colour depth options in configuration text to ColorDepth values.
 	/// </summary>
 	public class ColorDepthPreference {
 	    private com.obrotro.wing.types.ColorDepth colorDepth;
 	    private string colorDepthString;
 	    
-	    public static ColorDepthPreference COLOR_HIGH;
-	    public static ColorDepthPreference COLOR_TRUE;
-		public static ColorDepthPreference NO_PREFERENCE;
+	    public static ColorDepthPreference COLOR_HIGH = new ColorDepthPreference(ColorDepth.COLOR_HIGH, ColorDepth.COLOR_HIGH.ToString());
+	    public static ColorDepthPreference COLOR_TRUE = new ColorDepthPreference(ColorDepth.COLOR_TRUE, ColorDepth.COLOR_TRUE.ToString());
+		public static ColorDepthPreference NO_PREFERENCE = new ColorDepthPreference(null, "NoPreference");
 
 		private ColorDepthPreference(com.obrotro.wing.types.ColorDepth colorDepth, string colorDepthString) {
 			this.colorDepth = null;

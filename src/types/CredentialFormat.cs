@@ -1,16 +1,11 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>Defines the format of credentials submitted to a Web
 	/// server for authentication.</summary>
@@ -20,9 +15,9 @@ namespace com.obrotro.wi.types {
 		/// as equal.
 		/// </summary>
 		private string name;
-		public static readonly CredentialFormat ALL;
-		public static readonly CredentialFormat UPN;
-		public static readonly CredentialFormat DOMAIN_USERNAME;
+		public static readonly CredentialFormat ALL = new CredentialFormat("All");
+		public static readonly CredentialFormat UPN = new CredentialFormat("UPN");
+		public static readonly CredentialFormat DOMAIN_USERNAME = new CredentialFormat("DomainUsername");
 
 		private CredentialFormat(string name) {
 			this.name = null;

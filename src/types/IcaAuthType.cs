@@ -1,29 +1,23 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>
-	/// Authentication methods read from configuration text, compared by name. The static fields are
-	/// not assigned in the shown code and must be set before fromString is used.
+	/// Authentication methods read from configuration text, compared by name.
 	/// </summary>
 	public sealed class IcaAuthType {
 		private string name;
-		public static readonly IcaAuthType ANONYMOUS;
-		public static readonly IcaAuthType EXPLICIT;
-		public static readonly IcaAuthType SMARTCARD;
-		public static readonly IcaAuthType PASSTHROUGH;
-		public static readonly IcaAuthType SMARTCARD_PASSTHROUGH;
-		public static readonly IcaAuthType KERBEROS_PASSTHROUGH;
+		public static readonly IcaAuthType ANONYMOUS = new IcaAuthType("Anonymous");
+		public static readonly IcaAuthType EXPLICIT = new IcaAuthType("Explicit");
+		public static readonly IcaAuthType SMARTCARD = new IcaAuthType("SmartCard");
+		public static readonly IcaAuthType PASSTHROUGH = new IcaAuthType("Passthrough");
+		public static readonly IcaAuthType SMARTCARD_PASSTHROUGH = new IcaAuthType("SmartCardPassthrough");
+		public static readonly IcaAuthType KERBEROS_PASSTHROUGH = new IcaAuthType("KerberosPassthrough");
 
 		private IcaAuthType(string name) {
 			this.name = null;

@@ -1,26 +1,20 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>
-	/// Install caption setting read from configuration text. The static fields are not assigned in
-	/// the shown code and must be set before fromString is used.
+	/// Install caption setting read from configuration text.
 	/// </summary>
 	public sealed class InstallCaptionState {
 		private string name;
-		public static readonly InstallCaptionState AUTO;
-		public static readonly InstallCaptionState QUIET;
-		public static readonly InstallCaptionState OFF;
+		public static readonly InstallCaptionState AUTO = new InstallCaptionState("Auto");
+		public static readonly InstallCaptionState QUIET = new InstallCaptionState("Quiet");
+		public static readonly InstallCaptionState OFF = new InstallCaptionState("Off");
 
 		private InstallCaptionState(string name) {
 			this.name = null;

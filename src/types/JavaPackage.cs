@@ -1,31 +1,25 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>
-	/// Optional client packages named in configuration text. The static fields are not assigned in
-	/// the shown code and must be set before fromString is used.
+	/// Optional client packages named in configuration text.
 	/// </summary>
 	public sealed class JavaPackage {
 		private string name;
-		public static readonly JavaPackage AUDIO;
-		public static readonly JavaPackage CLIENT_DRIVE_MAPPING;
-		public static readonly JavaPackage CLIPBOARD;
-		public static readonly JavaPackage CONFIG_UI;
-		public static readonly JavaPackage PRINTER_MAPPING;
-		public static readonly JavaPackage SECURE_ICA;
-		public static readonly JavaPackage SSL;
-		public static readonly JavaPackage ZERO_LATENCY;
+		public static readonly JavaPackage AUDIO = new JavaPackage("Audio");
+		public static readonly JavaPackage CLIENT_DRIVE_MAPPING = new JavaPackage("ClientDriveMapping");
+		public static readonly JavaPackage CLIPBOARD = new JavaPackage("Clipboard");
+		public static readonly JavaPackage CONFIG_UI = new JavaPackage("ConfigUI");
+		public static readonly JavaPackage PRINTER_MAPPING = new JavaPackage("PrinterMapping");
+		public static readonly JavaPackage SECURE_ICA = new JavaPackage("SecureICA");
+		public static readonly JavaPackage SSL = new JavaPackage("SSL");
+		public static readonly JavaPackage ZERO_LATENCY = new JavaPackage("ZeroLatency");
 
 		private JavaPackage(string name) {
 			this.name = null;

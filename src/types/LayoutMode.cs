@@ -1,25 +1,19 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>
-	/// Simple or advanced layout, read from configuration text. The static fields are not assigned
-	/// in the shown code and must be set before fromString is used.
+	/// Simple or advanced layout, read from configuration text.
 	/// </summary>
 	public sealed class LayoutMode {
 		private string name;
-		public static readonly LayoutMode SIMPLE;
-		public static readonly LayoutMode ADVANCED;
+		public static readonly LayoutMode SIMPLE = new LayoutMode("Simple");
+		public static readonly LayoutMode ADVANCED = new LayoutMode("Advanced");
 
 		private LayoutMode(string name) {
 			this.name = null;

@@ -1,27 +1,21 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>
-	/// Layout type read from configuration text. The static fields are not assigned in the shown
-	/// code and must be set before fromString is used.
+	/// Layout type read from configuration text.
 	/// </summary>
 	public sealed class LayoutType {
 
 		private string name;
-		public static readonly LayoutType AUTO;
-		public static readonly LayoutType NORMAL;
-		public static readonly LayoutType COMPACT;
+		public static readonly LayoutType AUTO = new LayoutType("Auto");
+		public static readonly LayoutType NORMAL = new LayoutType("Normal");
+		public static readonly LayoutType COMPACT = new LayoutType("Compact");
 		private LayoutType(string name) {
 			this.name = null;
 			this.name = name;

@@ -1,26 +1,21 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>
 	/// Client types read from configuration text. Parsing walks ALL_INSTANCES, so a type missing
 	/// from that array can never be parsed.
 	/// </summary>
 	public sealed class MPSClientType {
-		public static readonly MPSClientType LOCAL_ICA;
-		public static readonly MPSClientType JAVA;
-		public static readonly MPSClientType EMBEDDED_RDP;
-		public static readonly MPSClientType[] ALL_INSTANCES;
+		public static readonly MPSClientType LOCAL_ICA = new MPSClientType("ICA-Local");
+		public static readonly MPSClientType JAVA = new MPSClientType("ICA-Java");
+		public static readonly MPSClientType EMBEDDED_RDP = new MPSClientType("RDP-Embedded");
+		public static readonly MPSClientType[] ALL_INSTANCES = { LOCAL_ICA, JAVA, EMBEDDED_RDP };
 		private string name;
 
 		private MPSClientType(string name) {

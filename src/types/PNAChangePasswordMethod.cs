@@ -1,16 +1,11 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>Define the methods that can be used to change a password. Proxy to the
 	/// WI or directly to the PNA backend Server.</summary>
@@ -19,9 +14,9 @@ namespace com.obrotro.wi.types {
 		/// Equals and GetHashCode use only the name.
 		/// </summary>
 		private string name;
-		public static readonly PNAChangePasswordMethod DIRECT_ONLY;
-		public static readonly PNAChangePasswordMethod DIRECT_WITH_FALLBACK;
-		public static readonly PNAChangePasswordMethod PROXY;
+		public static readonly PNAChangePasswordMethod DIRECT_ONLY = new PNAChangePasswordMethod("DirectOnly");
+		public static readonly PNAChangePasswordMethod DIRECT_WITH_FALLBACK = new PNAChangePasswordMethod("DirectWithFallback");
+		public static readonly PNAChangePasswordMethod PROXY = new PNAChangePasswordMethod("Proxy");
 
 		private PNAChangePasswordMethod(string name) {
 			this.name = null;

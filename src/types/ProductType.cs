@@ -1,25 +1,20 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>
 	/// Product types, parsed by scanning the private ALL_INSTANCES array, which must list every
 	/// type and be filled before fromString runs.
 	/// </summary>
 	public sealed class ProductType {
-		public static readonly ProductType XEN_APP;
-		public static readonly ProductType XEN_DESKTOP;
-		private static readonly ProductType[] ALL_INSTANCES;
+		public static readonly ProductType XEN_APP = new ProductType("XA");
+		public static readonly ProductType XEN_DESKTOP = new ProductType("XD");
+		private static readonly ProductType[] ALL_INSTANCES = { XEN_APP, XEN_DESKTOP };
 
 		private string name;
 

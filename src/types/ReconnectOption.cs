@@ -1,26 +1,20 @@
 namespace com.obrotro.wi.types {
     using com.obrotro.wing;
-    using com.obrotro.wing.dc;
-    using com.obrotro.wing.support;
     using com.obrotro.wing.types;
     using com.obrotro.wing.util;
     
-    using Native = com.ms.lang.Native;
     
     using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
     /// <summary>
-    /// Which sessions a reconnect applies to, read from configuration text. The static fields are
-    /// not assigned in the shown code and must be set before fromString is used.
+    /// Which sessions a reconnect applies to, read from configuration text.
     /// </summary>
     public sealed class ReconnectOption {
         private string name;
-        public static readonly ReconnectOption DISCONNECTED_AND_ACTIVE;
-        public static readonly ReconnectOption DISCONNECTED;
-        public static readonly ReconnectOption NONE;
+        public static readonly ReconnectOption DISCONNECTED_AND_ACTIVE = new ReconnectOption("DisconnectedAndActive");
+        public static readonly ReconnectOption DISCONNECTED = new ReconnectOption("Disconnected");
+        public static readonly ReconnectOption NONE = new ReconnectOption("None");
 
         private ReconnectOption(string name) {
             this.name = null;

@@ -2,26 +2,20 @@ namespace com.obrotro.wi.types {
      using System.Reflection;
      
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>
-	/// Where resources are kept, central or private, read from configuration text. The static
-	/// fields are not assigned in the shown code and must be set before fromString is used.
+	/// Where resources are kept, central or private, read from configuration text.
 	/// </summary>
 	public sealed class ResourceLocation {
 		private string name;
-		public static readonly ResourceLocation CENTRAL;
-		public static readonly ResourceLocation PRIVATE;
+		public static readonly ResourceLocation CENTRAL = new ResourceLocation("Central");
+		public static readonly ResourceLocation PRIVATE = new ResourceLocation("Private");
 
 		private ResourceLocation(string name) {
 			this.name = null;

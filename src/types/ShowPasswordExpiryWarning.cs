@@ -9,9 +9,9 @@ namespace com.obrotro.wi.types
     public sealed class ShowPasswordExpiryWarning
     {
         private string name;
-        public static readonly ShowPasswordExpiryWarning NEVER;
-        public static readonly ShowPasswordExpiryWarning WINDOWS_POLICY;
-        public static readonly ShowPasswordExpiryWarning CUSTOM;
+        public static readonly ShowPasswordExpiryWarning NEVER = new ShowPasswordExpiryWarning("Never");
+        public static readonly ShowPasswordExpiryWarning WINDOWS_POLICY = new ShowPasswordExpiryWarning("WindowsPolicy");
+        public static readonly ShowPasswordExpiryWarning CUSTOM = new ShowPasswordExpiryWarning("Custom");
 
         private ShowPasswordExpiryWarning(string name)
         {

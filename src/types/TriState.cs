@@ -8,9 +8,9 @@ namespace com.obrotro.wi.types
     public sealed class TriState
     {
         private string name;
-        public static readonly TriState ON;
-        public static readonly TriState OFF;
-        public static readonly TriState AUTO;
+        public static readonly TriState ON = new TriState("On");
+        public static readonly TriState OFF = new TriState("Off");
+        public static readonly TriState AUTO = new TriState("Auto");
 
         private TriState(string name)
         {

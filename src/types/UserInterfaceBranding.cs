@@ -1,25 +1,19 @@
 namespace com.obrotro.wi.types {
      using com.obrotro.wing;
-     using com.obrotro.wing.dc;
-     using com.obrotro.wing.support;
      using com.obrotro.wing.types;
      using com.obrotro.wing.util;
      
-     using Native = com.ms.lang.Native;
      
      using System.Security;
 
-    using viewer = com.obrotro.wing.ui;
-    using weblayer = com.obrotro.wing.ui.weblayer;
 
 	/// <summary>
-	/// Branding choice for the user interface, read from configuration text. The static fields are
-	/// not assigned in the shown code and must be set before fromString is used.
+	/// Branding choice for the user interface, read from configuration text.
 	/// </summary>
 	public sealed class UserInterfaceBranding {
 		private string name;
-		public static readonly UserInterfaceBranding APPLICATIONS;
-		public static readonly UserInterfaceBranding DESKTOPS;
+		public static readonly UserInterfaceBranding APPLICATIONS = new UserInterfaceBranding("Applications");
+		public static readonly UserInterfaceBranding DESKTOPS = new UserInterfaceBranding("Desktops");
 
 		private UserInterfaceBranding(string name) {
 			this.name = null;

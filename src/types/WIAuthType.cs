@@ -9,12 +9,12 @@ namespace com.obrotro.wi.types
     /// </summary>
     public sealed class WIAuthType
     {
-        public static readonly ArrayList ALL_INSTANCES;
-        public static readonly WIAuthType EXPLICIT;
-        public static readonly WIAuthType ANONYMOUS;
-        public static readonly WIAuthType SINGLE_SIGN_ON;
-        public static readonly WIAuthType CERTIFICATE;
-        public static readonly WIAuthType CERTIFICATE_SINGLE_SIGN_ON;
+        public static readonly ArrayList ALL_INSTANCES = new ArrayList();
+        public static readonly WIAuthType EXPLICIT = new WIAuthType("Explicit");
+        public static readonly WIAuthType ANONYMOUS = new WIAuthType("Anonymous");
+        public static readonly WIAuthType SINGLE_SIGN_ON = new WIAuthType("SingleSignOn");
+        public static readonly WIAuthType CERTIFICATE = new WIAuthType("Certificate");
+        public static readonly WIAuthType CERTIFICATE_SINGLE_SIGN_ON = new WIAuthType("CertificateSingleSignOn");
         private readonly string name;
 
         private WIAuthType(string name)

@@ -1,5 +1,6 @@
 using System;
 using com.obrotro.wing.util;
+using java.lang;
 
 namespace com.obrotro.wi.util
 {
@@ -7,11 +8,10 @@ namespace com.obrotro.wi.util
 
 	using com.obrotro.wi;
 	using com.obrotro.wi.types;
-	using java.lang;
 	
 	/// <summary>
-	/// Holds the browser and operating system facts for one visitor. The flags and version fields
-	/// are only read here; every flag starts false and every version starts at zero until something
+	/// Holds the browser and operating system facts for one visitor, read from the browser's user
+	/// agent text. Every flag starts false and every version starts at zero until the user agent
 	/// sets them.
 	/// </summary>
 	public class ClientInfo
@@ -566,6 +566,171 @@ namespace com.obrotro.wi.util
 			screenWidth = 0;
 			screenHeight = 0;
 			icaFileSequenceNumber = 0;
+		}
+		
+		/// <summary>
+		/// Reads the browser, its version and the operating system from the user agent text, and keeps
+		/// the screen size that the browser reported, each side within 0 and MAX_WINDOW_SIZE.
+		/// Tokens are matched without regard to case; a null user agent counts as empty.
+		/// </summary>
+		public ClientInfo(System.String userAgent, int screenWidth, int screenHeight):this()
+		{
+			System.String ua = userAgent == null ? "" : userAgent.ToLowerInvariant();
+			
+			// Rendering engines: Gecko names its build date ("Gecko/20100101"), while WebKit and
+			// IE 11 only say "like Gecko".
+			webKitBrowser = StringImpl.indexOf(ua, "applewebkit/") != - 1;
+			isMozilla = StringImpl.indexOf(ua, "gecko/") != - 1;
+			int[] webKitVersion = new int[2];
+			parseMajorMinor(ua, "applewebkit/", webKitVersion);
+			webKitVersionMajor = webKitVersion[0];
+			webKitVersionMinor = webKitVersion[1];
+			
+			// Opera also sends "MSIE" when it poses as IE; the Chromium-based Opera sends "OPR/".
+			operaBrowser = StringImpl.indexOf(ua, "opera") != - 1 || StringImpl.indexOf(ua, "opr/") != - 1;
+			ieBrowser = !operaBrowser && (StringImpl.indexOf(ua, "msie ") != - 1 || StringImpl.indexOf(ua, "trident/") != - 1);
+			chromeBrowser = !operaBrowser && (StringImpl.indexOf(ua, "chrome/") != - 1 || StringImpl.indexOf(ua, "crios/") != - 1);
+			iceweaselBrowser = StringImpl.indexOf(ua, "iceweasel/") != - 1;
+			firefoxBrowser = StringImpl.indexOf(ua, "firefox/") != - 1 || iceweaselBrowser;
+			// Chrome and Opera name Safari too; a Safari older than 2.0 sends no "Version/".
+			bool safari = webKitBrowser && !chromeBrowser && !operaBrowser && StringImpl.indexOf(ua, "safari/") != - 1;
+			safariOneBrowser = safari && webKitVersionMajor < MIN_SAFARI_2_BUILD;
+			safariBrowser = safari && !safariOneBrowser;
+			safariMobileBrowser = safariBrowser && StringImpl.indexOf(ua, "mobile/") != - 1;
+			// Netscape 6 and later name themselves; Navigator 4 and older send a bare "Mozilla/"
+			// with no "compatible" and no engine.
+			netscapeBrowser = StringImpl.indexOf(ua, "netscape") != - 1 || (StringImpl.indexOf(ua, "mozilla/") == 0 && StringImpl.indexOf(ua, "compatible") == - 1 && !isMozilla && !webKitBrowser && !ieBrowser && !operaBrowser);
+			x64Browser = StringImpl.indexOf(ua, "; x64") != - 1;
+			
+			// Where several prefixes are read, the last one present wins.
+			int[] browserVersion = new int[2];
+			if (operaBrowser)
+			{
+				parseMajorMinor(ua, "opera ", browserVersion);
+				parseMajorMinor(ua, "opera/", browserVersion);
+				parseMajorMinor(ua, "version/", browserVersion);
+				parseMajorMinor(ua, "opr/", browserVersion);
+			}
+			else if (ieBrowser)
+			{
+				parseMajorMinor(ua, "rv:", browserVersion);
+				parseMajorMinor(ua, "msie ", browserVersion);
+			}
+			else if (chromeBrowser)
+			{
+				parseMajorMinor(ua, "crios/", browserVersion);
+				parseMajorMinor(ua, "chrome/", browserVersion);
+			}
+			else if (firefoxBrowser)
+			{
+				parseMajorMinor(ua, "iceweasel/", browserVersion);
+				parseMajorMinor(ua, "firefox/", browserVersion);
+			}
+			else if (safari)
+			{
+				parseMajorMinor(ua, "version/", browserVersion);
+			}
+			else if (netscapeBrowser)
+			{
+				parseMajorMinor(ua, "mozilla/", browserVersion);
+				parseMajorMinor(ua, "netscape6/", browserVersion);
+				parseMajorMinor(ua, "netscape/", browserVersion);
+			}
+			else if (isMozilla)
+			{
+				parseMajorMinor(ua, "rv:", browserVersion);
+			}
+			browserVersionMajor = browserVersion[0];
+			browserVersionMinor = browserVersion[1];
+			
+			// iOS devices also say "like Mac OS X", and Android says "Linux", so the order matters.
+			// Every Unix but Linux also counts as Unix, which getPlatform names when it has no
+			// name of its own (Tru64).
+			if (StringImpl.indexOf(ua, "iphone") != - 1 || StringImpl.indexOf(ua, "ipad") != - 1 || StringImpl.indexOf(ua, "ipod") != - 1)
+			{
+				iosOs = true;
+			}
+			else if (StringImpl.indexOf(ua, "windows ce") != - 1)
+			{
+				winCEOs = true;
+				pocketPCOs = StringImpl.indexOf(ua, "ppc") != - 1 || StringImpl.indexOf(ua, "pocket pc") != - 1;
+				clientPlatform = ClientPlatform.WINCE;
+			}
+			else if (StringImpl.indexOf(ua, "windows") != - 1 || StringImpl.indexOf(ua, "win32") != - 1 || StringImpl.indexOf(ua, "win64") != - 1 || StringImpl.indexOf(ua, "win9") != - 1 || StringImpl.indexOf(ua, "winnt") != - 1)
+			{
+				// A 32-bit browser on 64-bit Windows sends "WOW64", a 64-bit one "Win64".
+				win64Os = StringImpl.indexOf(ua, "win64") != - 1 || StringImpl.indexOf(ua, "wow64") != - 1;
+				win32Os = !win64Os;
+				isSV1 = StringImpl.indexOf(ua, "sv1") != - 1;
+				int[] osVersion = new int[2];
+				parseMajorMinor(ua, USER_AGENT_WINDOWS_NT, osVersion);
+				osVerMajor = osVersion[0];
+				osVerMinor = osVersion[1];
+				clientPlatform = ClientPlatform.WIN32;
+			}
+			else if (StringImpl.indexOf(ua, "macintosh") != - 1 || StringImpl.indexOf(ua, "mac_") != - 1 || StringImpl.indexOf(ua, "mac os") != - 1)
+			{
+				macOs = true;
+				macOSXOs = StringImpl.indexOf(ua, "mac os x") != - 1;
+				if (macOSXOs)
+				{
+					clientPlatform = ClientPlatform.MAC;
+				}
+			}
+			else if (StringImpl.indexOf(ua, "symbian") != - 1 || StringImpl.indexOf(ua, "series60") != - 1)
+			{
+				symbianOs = true;
+				clientPlatform = ClientPlatform.SYMBIAN;
+			}
+			else if (StringImpl.indexOf(ua, "linux") != - 1)
+			{
+				linuxOs = true;
+				clientPlatform = ClientPlatform.LINUX;
+			}
+			else if (StringImpl.indexOf(ua, "sunos") != - 1 || StringImpl.indexOf(ua, "solaris") != - 1)
+			{
+				// Solaris on PC hardware reports "i86pc"; SPARC machines report "sun4u" and the like.
+				sunOs = true;
+				unixOs = true;
+				clientPlatform = StringImpl.indexOf(ua, "i86pc") != - 1 || StringImpl.indexOf(ua, "x86") != - 1 ? ClientPlatform.SOLARIS_X86 : ClientPlatform.SOLARIS_SPARC;
+			}
+			else if (StringImpl.indexOf(ua, "irix") != - 1)
+			{
+				sgiOs = true;
+				unixOs = true;
+				clientPlatform = ClientPlatform.SGI_UNIX;
+			}
+			else if (StringImpl.indexOf(ua, "hp-ux") != - 1)
+			{
+				hpuxOs = true;
+				unixOs = true;
+				clientPlatform = ClientPlatform.HP_UX;
+			}
+			else if (StringImpl.indexOf(ua, "aix") != - 1)
+			{
+				aixOs = true;
+				unixOs = true;
+				clientPlatform = ClientPlatform.IBM_AIX;
+			}
+			else if (StringImpl.indexOf(ua, "sco_sv") != - 1 || StringImpl.indexOf(ua, "unixware") != - 1 || StringImpl.indexOf(ua, "openserver") != - 1)
+			{
+				scoOs = true;
+				unixOs = true;
+				clientPlatform = ClientPlatform.SCO_UNIX;
+			}
+			else if (StringImpl.indexOf(ua, "osf1") != - 1)
+			{
+				tru64Os = true;
+				unixOs = true;
+				clientPlatform = ClientPlatform.TRU64;
+			}
+			else if (StringImpl.indexOf(ua, "x11") != - 1 || StringImpl.indexOf(ua, "unix") != - 1 || StringImpl.indexOf(ua, "bsd") != - 1)
+			{
+				unixOs = true;
+			}
+			
+			this.screenWidth = System.Math.Min(System.Math.Max(screenWidth, 0), MAX_WINDOW_SIZE);
+			this.screenHeight = System.Math.Min(System.Math.Max(screenHeight, 0), MAX_WINDOW_SIZE);
 		}
 	}
 }

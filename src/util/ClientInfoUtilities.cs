@@ -5,7 +5,6 @@ namespace com.obrotro.wi.util
 {
 	
 	using com.ms.vjsharp.lang;
-	using java.lang;
 	
 	/// <summary>
 	/// Static helpers only; the private constructor keeps it from being created.

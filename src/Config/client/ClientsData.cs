@@ -24,7 +24,24 @@ namespace com.obrotro.wi.config.client
         
         public const string ICA_WEB_CLIENT_FILENAME_MACOSX = "MacICA_OSX.dmg.zip";
         
-        private static java.util.Map platformClientData;
+        private static java.util.Map platformClientData = new java.util.HashMap();
+        
+        /// <summary>
+        /// Fills the table with the setup file of each ClientInfo platform that has one; the other
+        /// platforms stay unregistered. Only the Windows file differs between the editions.
+        /// </summary>
+        static ClientsData()
+        {
+            registerClient(com.obrotro.wi.util.ClientInfo.ICA_CLIENT_TYPE_WIN32, com.obrotro.wi.types.ClientPlatform.WIN32, "ClientName_Win32", "Windows", ICA_WEB_CLIENT_FILENAME_WIN_XA, com.obrotro.wi.types.ProductType.XEN_APP);
+            registerClient(com.obrotro.wi.util.ClientInfo.ICA_CLIENT_TYPE_WIN32, com.obrotro.wi.types.ClientPlatform.WIN32, "ClientName_Win32", "Windows", ICA_WEB_CLIENT_FILENAME_WIN_XD, com.obrotro.wi.types.ProductType.XEN_DESKTOP);
+            registerClient(com.obrotro.wi.util.ClientInfo.ICA_CLIENT_TYPE_MAC_UNIVERSAL, com.obrotro.wi.types.ClientPlatform.MAC, "ClientName_Mac", "Mac", ICA_WEB_CLIENT_FILENAME_MACOSX);
+            registerClient(com.obrotro.wi.util.ClientInfo.ICA_CLIENT_TYPE_LINUX, com.obrotro.wi.types.ClientPlatform.LINUX, "ClientName_Linux", "Linux", "linuxx86-11.100.158406.tar.gz");
+            registerClient(com.obrotro.wi.util.ClientInfo.ICA_CLIENT_TYPE_SOLARIS_SPARC, com.obrotro.wi.types.ClientPlatform.SOLARIS_SPARC, "ClientName_Solaris_SPARC", "Unix", "solaris.tar.Z");
+            registerClient(com.obrotro.wi.util.ClientInfo.ICA_CLIENT_TYPE_SOLARIS_X86, com.obrotro.wi.types.ClientPlatform.SOLARIS_X86, "ClientName_Solaris_x86", "Unix", "solx86.tar.Z");
+            registerClient(com.obrotro.wi.util.ClientInfo.ICA_CLIENT_TYPE_HPUX, com.obrotro.wi.types.ClientPlatform.HP_UX, "ClientName_HPUX", "Unix", "hp.tar.Z");
+            registerClient(com.obrotro.wi.util.ClientInfo.ICA_CLIENT_TYPE_AIX, com.obrotro.wi.types.ClientPlatform.IBM_AIX, "ClientName_AIX", "Unix", "ibm.tar.Z");
+            registerClient(com.obrotro.wi.util.ClientInfo.ICA_CLIENT_TYPE_JAVA, com.obrotro.wi.types.ClientPlatform.JAVA, "ClientName_Java", "Java", "JICA-coreN.jar");
+        }
         
         private ClientsData()
         {

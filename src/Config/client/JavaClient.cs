@@ -7,7 +7,7 @@ namespace com.obrotro.wi.config.client {
     /// </summary>
     public class JavaClient {
         private java.util.List selectedPackages;
-        private static readonly JavaPackage[] DEFAULT_PACKAGES;
+        private static readonly JavaPackage[] DEFAULT_PACKAGES = { JavaPackage.PRINTER_MAPPING, JavaPackage.SSL, JavaPackage.AUDIO, JavaPackage.CLIENT_DRIVE_MAPPING, JavaPackage.CLIPBOARD, JavaPackage.SECURE_ICA, JavaPackage.ZERO_LATENCY };
         public JavaClient() {
             this.selectedPackages = new java.util.ArrayList();            
             // The defaults are copied into a new ArrayList, so adding to one client's selection

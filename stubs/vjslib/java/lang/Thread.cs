@@ -7,7 +7,20 @@ namespace java.lang
 
         public Thread()
         {
-            thread = new global::System.Threading.Thread(run);
+            thread = new global::System.Threading.Thread(runToEnd);
+        }
+
+        // As in Java, an exception that escapes run() ends this thread alone, with its trace on the error stream.
+        private void runToEnd()
+        {
+            try
+            {
+                run();
+            }
+            catch (global::System.Exception e)
+            {
+                global::System.Console.Error.WriteLine("Exception in thread: " + e);
+            }
         }
 
         public virtual void run() { }
