@@ -271,7 +271,7 @@ namespace com.obrotro.wi
 		public virtual System.Boolean getUseSeamless()
 		{
 			// Null display size counts as not seamless.
-			return appDisplaySizePreference != null && appDisplaySizePreference.toAppDisplaySize().isSeamless() ? true : false;
+			return appDisplaySizePreference != null && appDisplaySizePreference.isSeamless();
 		}
 
 		public virtual void setAppDisplaySizePreference(com.obrotro.wi.types.AppDisplaySizePreference value)
@@ -513,8 +513,8 @@ namespace com.obrotro.wi
 
 		/// <summary>
 		/// Returns a copy in which every field the filter does not permit is reset to the value in
-		/// defaults; this instance is not changed except through the shared viewStyles map. When a
-		/// field is replaced, a null in defaults replaces the user's value with null.
+		/// defaults; this instance is not changed. When a field is replaced, a null in defaults
+		/// replaces the user's value with null.
 		/// </summary>
 		public virtual com.obrotro.wi.UserPreferences restrictedBy(com.obrotro.wi.UserPreferencesFilter filter, com.obrotro.wi.UserPreferences defaults)
 		{
@@ -633,9 +633,7 @@ namespace com.obrotro.wi
 			{
 				b.setForcedClient(defaults.getForcedClient());
 			}
-			// The view-styles map is shared by reference with this instance, because the copy
-			// constructor does not duplicate it. Filtering b.viewStyles therefore also changes
-			// this object's map and that of any other instance sharing it.
+			// b has its own copy of the view-styles map, so this instance's map is left as it is.
 			thiz.filterViewStyles(b.viewStyles, filter.getAllowedViewStyles());
 			// Unlike most checks here, this one has no allow flag or null guard, so the filter
 			// must supply a non-null compact view style set. If b.compactViewStyle is null, it is
@@ -693,8 +691,8 @@ namespace com.obrotro.wi
 		/// <summary>
 		/// Values set in overrides win, and any field that is null there is taken from this
 		/// instance. Example: overrides with only layoutType set yields this instance's values with
-		/// that one layout. The package set is copied, but currentFolders and viewStyles are shared
-		/// by reference.
+		/// that one layout. The package set is copied, but currentFolders and viewStyles taken from
+		/// this instance are shared by reference.
 		/// </summary>
 		public virtual com.obrotro.wi.UserPreferences overriddenBy(com.obrotro.wi.UserPreferences overrides)
 		{
@@ -817,8 +815,8 @@ namespace com.obrotro.wi
 		}
 
 		/// <summary>
-		/// Overwrites every field, including nulls. Only javaClientPackages gets its own set;
-		/// currentFolders, viewStyles and the remaining references are shared with toCopy.
+		/// Overwrites every field, including nulls. javaClientPackages, currentFolders and viewStyles
+		/// get their own collections; the remaining references are shared with toCopy.
 		/// </summary>
 		public virtual void copyFrom(com.obrotro.wi.UserPreferences toCopy)
 		{
@@ -838,7 +836,7 @@ namespace com.obrotro.wi
 			reconnectAtLoginAction = toCopy.reconnectAtLoginAction;
 			reconnectButtonAction = toCopy.reconnectButtonAction;
 			logoffApps = toCopy.logoffApps;
-			currentFolders = toCopy.currentFolders;
+			currentFolders = toCopy.currentFolders == null ? null : new java.util.HashMap(toCopy.currentFolders);
 			locale = toCopy.locale;
 			if ((System.Object) (toCopy.javaClientPackages) != null)
 			{
@@ -851,7 +849,7 @@ namespace com.obrotro.wi
 			}
 			loginDomainPreference = toCopy.loginDomainPreference;
 			forcedClient = toCopy.forcedClient;
-			viewStyles = toCopy.viewStyles;
+			viewStyles = toCopy.viewStyles == null ? null : new java.util.HashMap(toCopy.viewStyles);
 			compactViewStyle = toCopy.compactViewStyle;
 			showSearch = toCopy.showSearch;
 			showHints = toCopy.showHints;

@@ -97,9 +97,7 @@ namespace com.obrotro.wi
 				keyPassthrough = wiConfig.getClientConnectionConfiguration().getAllowCustomizeKeyPassthrough();
 				useAutoLogin = wiConfig.getAuthenticationConfiguration().getAllowCustomizeAutoLogin();
 				showSearch = wiConfig.getUIConfiguration().getAllowCustomizeShowSearch();
-				// Remembering the folder has no setting of its own; it follows the general
-				// customize switch.
-				rememberFolder = true;
+				rememberFolder = wiConfig.getUIConfiguration().getAllowCustomizePersistFolderLocation();
 			}
 		}
 		

@@ -76,8 +76,9 @@ namespace com.obrotro.wi
 		}
 		
 		/// <summary>
-		/// Returns null, not an empty set, when the stored value is empty or whitespace, so "no
-		/// packages chosen" and "no value stored" both read back as null.
+		/// Names that do not parse are left out. Returns null, not an empty set, when no name is
+		/// left, so "no packages chosen", "no value stored" and "nothing parses" all read back as
+		/// null.
 		/// </summary>
 		private static java.util.Set readJavaClientPackages(System.String val)
 		{
@@ -89,9 +90,13 @@ namespace com.obrotro.wi
 			System.String[] vals = Strings.split(val, ',');
 			for (int i = 0; i < vals.Length; i++)
 			{
-				result.add(JavaPackage.fromString(vals[i].Trim()));
+				JavaPackage package = JavaPackage.fromString(vals[i].Trim());
+				if (package != null)
+				{
+					result.add(package);
+				}
 			}
-			return result;
+			return result.isEmpty() ? null : result;
 		}
 		
 		/// <summary>
@@ -299,6 +304,7 @@ namespace com.obrotro.wi
 			writeObject(result, KEY_COMPACTVIEWSTYLE, userPrefs.getCompactViewStyle());
 			writeOn(result, KEY_SHOWSEARCH, userPrefs.getShowSearch());
 			writeOn(result, KEY_SHOWHINTS, userPrefs.getShowHints());
+			writeObject(result, KEY_CURRENTTAB, userPrefs.getCurrentTab());
 			return result;
 		}
 		
@@ -334,8 +340,6 @@ namespace com.obrotro.wi
 			userPrefs.setCompactViewStyle(CompactApplicationView.fromString(getStringValue(map, UserPreferencesStore.KEY_COMPACTVIEWSTYLE)));
 			userPrefs.setShowSearch(isOn(getStringValue(map, UserPreferencesStore.KEY_SHOWSEARCH)));
 			userPrefs.setShowHints(isOn(getStringValue(map, UserPreferencesStore.KEY_SHOWHINTS)));
-			// The current tab is read here but serialize never writes it, so it only survives if
-			// the caller's map already holds it.
 			userPrefs.setCurrentTab(getStringValue(map, UserPreferencesStore.KEY_CURRENTTAB));
 			return userPrefs;
 		}

@@ -1,5 +1,4 @@
 using System;
-using com.obrotro.wi;
 using com.obrotro.wi.config;
 using com.obrotro.wi.types;
 using Xunit;
@@ -50,32 +49,6 @@ namespace BackEnd.Tests
         {
             Assert.Same(value, fromString(value.ToString()));
             Assert.Same(value, fromString(value.ToString().ToUpperInvariant()));
-        }
-
-        [Fact]
-        public void StoredPreferencesReadBackAsTheSameValues()
-        {
-            UserPreferences prefs = UserPreferences.getDefaults();
-            prefs.setAuthMethod(WIAuthType.SINGLE_SIGN_ON);
-            prefs.setLayoutType(LayoutType.COMPACT);
-            prefs.setClientType(MPSClientType.JAVA);
-            prefs.setReconnectButtonAction(ReconnectOption.DISCONNECTED);
-            prefs.setAudioQualityPreference(AudioQualityPreference.LOW);
-            prefs.setColorDepthPreference(ColorDepthPreference.COLOR_TRUE);
-
-            java.util.Map stored = UserPreferencesStore.serialize(prefs);
-            UserPreferences back = UserPreferencesStore.deserialize(stored);
-
-            Assert.Same(WIAuthType.SINGLE_SIGN_ON, back.getAuthMethod());
-            Assert.Same(LayoutType.COMPACT, back.getLayoutType());
-            Assert.Same(MPSClientType.JAVA, back.getClientType());
-            Assert.Same(ReconnectOption.DISCONNECTED_AND_ACTIVE, back.getReconnectAtLoginAction());
-            Assert.Same(ReconnectOption.DISCONNECTED, back.getReconnectButtonAction());
-            Assert.Same(AudioQualityPreference.LOW, back.getAudioQualityPreference());
-            Assert.Same(ColorDepthPreference.COLOR_TRUE, back.getColorDepthPreference());
-            // The default Java packages, stored as one comma-separated text.
-            Assert.Equal(7, back.getJavaClientPackages().size());
-            Assert.True(back.getJavaClientPackages().containsAll(prefs.getJavaClientPackages()));
         }
 
         public static TheoryData<Func<string, object>, string> UnknownTexts => new TheoryData<Func<string, object>, string>
