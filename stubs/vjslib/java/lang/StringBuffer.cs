@@ -1,4 +1,4 @@
-// Stand-in for the Visual J# class library (vjslib): java.lang.StringBuffer over global::System.Text.StringBuilder.
+// Stand-in for the Visual J# class library (vjslib): java.lang.StringBuffer over System.Text.StringBuilder.
 namespace java.lang
 {
     public sealed class StringBuffer
