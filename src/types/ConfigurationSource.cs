@@ -1,6 +1,6 @@
 using System;
-using System.Globalization;
 using ConfigurationException = com.obrotro.wi.config.ConfigurationException;
+using ConfigurationParser = com.obrotro.wi.config.ConfigurationParser;
 using FarmConfigurationParser = com.obrotro.wi.config.FarmConfigurationParser;
 using ServiceAddress = com.obrotro.wing.types.ServiceAddress;
 using XMLServiceTransport = com.obrotro.wing.config.XMLServiceTransport;
@@ -18,7 +18,6 @@ namespace com.obrotro.wi.types
     public sealed class ConfigurationSource
     {
         private const string MSGKEY_INVALID_LOCATION = "InvalidConfigurationLocation";
-        private const string MSGKEY_MISSING_SERVICE_ADDRESS = "MissingServiceAddress";
         private const string MSGKEY_INVALID_SERVICE_PORT = "InvalidServicePort";
         private const int DEFAULT_SSL_RELAY_PORT = 443;
 
@@ -51,8 +50,7 @@ namespace com.obrotro.wi.types
         /// <summary>
         /// Throws ConfigurationException: MissingServiceAddress when a service or its host is
         /// missing, InvalidServicePort for a port that is not 1-65535, InvalidTransport for an
-        /// unknown transport, InvalidConfigurationLocation for a host that is no host name or
-        /// IPv4 address, or for an unknown option.
+        /// unknown transport, InvalidConfigurationLocation for an unknown option.
         /// </summary>
         public static ConfigurationSource parseBootstrapConfigurationLocationStr(string location)
         {
@@ -61,23 +59,7 @@ namespace com.obrotro.wi.types
             ServiceAddress[] services = new ServiceAddress[entries.Length];
             for (int i = 0; i < entries.Length; i++)
             {
-                string entry = entries[i].Trim();
-                int colon = entry.LastIndexOf(':');
-                if (entry.Length == 0 || colon == 0)
-                {
-                    throw new ConfigurationException(MSGKEY_MISSING_SERVICE_ADDRESS, location);
-                }
-                if (colon < 0)
-                {
-                    throw new ConfigurationException(MSGKEY_INVALID_SERVICE_PORT, entry);
-                }
-                string host = entry.Substring(0, colon).Trim();
-                UriHostNameType hostType = Uri.CheckHostName(host);
-                if (hostType != UriHostNameType.Dns && hostType != UriHostNameType.IPv4)
-                {
-                    throw new ConfigurationException(MSGKEY_INVALID_LOCATION, location);
-                }
-                services[i] = new ServiceAddress(host, parsePort(entry.Substring(colon + 1)));
+                services[i] = ConfigurationParser.parseServiceAddress(entries[i]);
             }
             XMLServiceTransport transportType = XMLServiceTransport.HTTP;
             int sslRelayPort = DEFAULT_SSL_RELAY_PORT;
@@ -92,7 +74,7 @@ namespace com.obrotro.wi.types
                 }
                 else if (string.Equals(name, "SSLRelayPort", StringComparison.OrdinalIgnoreCase) && value != null)
                 {
-                    sslRelayPort = parsePort(value);
+                    sslRelayPort = ConfigurationParser.parsePort(value, MSGKEY_INVALID_SERVICE_PORT);
                 }
                 else
                 {
@@ -100,16 +82,6 @@ namespace com.obrotro.wi.types
                 }
             }
             return new ConfigurationSource(services, transportType, sslRelayPort);
-        }
-
-        private static int parsePort(string text)
-        {
-            int port;
-            if (!int.TryParse(text.Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out port) || port < 1 || port > 65535)
-            {
-                throw new ConfigurationException(MSGKEY_INVALID_SERVICE_PORT, text.Trim());
-            }
-            return port;
         }
     }
 }

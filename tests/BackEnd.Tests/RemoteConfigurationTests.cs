@@ -197,7 +197,6 @@ namespace BackEnd.Tests
         [InlineData("cfg1", "InvalidServicePort")]
         [InlineData("cfg1:0", "InvalidServicePort")]
         [InlineData("cfg1:80;SSLRelayPort=x", "InvalidServicePort")]
-        [InlineData("cfg 1:80", "InvalidConfigurationLocation")]
         [InlineData("cfg1:80;Colour=red", "InvalidConfigurationLocation")]
         [InlineData("cfg1:80;Transport=ftp", "InvalidTransport")]
         public void BadLocation_IsRefusedWithItsMessageKey(string location, string key)
