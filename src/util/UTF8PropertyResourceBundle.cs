@@ -1,47 +1,38 @@
 using System;
-using System.IO;
 
 namespace com.obrotro.wi.util
 {
     /// <summary>
-    /// Settings read from UTF-8 key=value text by the rules of CtxConfig: lines are trimmed, blank
-    /// lines and lines starting with '#' or '!' are comments, lines with no key before an '=' are
-    /// skipped, keys are trimmed and upper-cased (invariant culture) and values trimmed. A key
-    /// given again keeps its last value and is reported by getDuplicateKeys.
+    /// Settings read from UTF-8 key=value text by CtxConfig, whose rules they follow: keys trimmed
+    /// and upper-cased, values trimmed, comment lines and lines with no key skipped. A key given
+    /// again keeps its last value and is reported by getDuplicateKeys.
     /// </summary>
     public class UTF8PropertyResourceBundle
     {
         private static readonly InteropLocale LOCALE = InteropLocale.NONE;
 
-        private readonly java.util.HashMap table = new java.util.HashMap();
+        private readonly java.util.Map table;
         private readonly java.util.HashSet duplicateKeys = new java.util.HashSet();
 
         /// <summary>
         /// The first argument and the three flags are not used. The stream is read to its end and
-        /// closed.
+        /// closed; a missing stream throws java.io.IOException.
         /// </summary>
         public UTF8PropertyResourceBundle(object parent, java.io.InputStream stream, bool b1, bool b2, bool b3)
         {
-            StringReader lines = new StringReader(IOUtilities.readUTF8InputStreamToString(stream));
-            string line;
-            while ((line = lines.ReadLine()) != null)
+            if (stream == null)
             {
-                line = line.Trim();
-                if (line.Length == 0 || line[0] == '#' || line[0] == '!')
-                {
-                    continue;
-                }
-                int equals = line.IndexOf('=');
-                if (equals <= 0)
-                {
-                    continue;
-                }
-                string key = line.Substring(0, equals).Trim().ToUpper(LOCALE.getCultureInfo());
-                if (table.containsKey(key))
+                throw new java.io.IOException("no stream to read");
+            }
+            CtxConfig settings = new CtxConfig(stream);
+            table = settings.getSettingsMap();
+            java.util.HashSet seen = new java.util.HashSet();
+            foreach (string key in settings.getKeys())
+            {
+                if (!seen.add(key))
                 {
                     duplicateKeys.add(key);
                 }
-                table.put(key, line.Substring(equals + 1).Trim());
             }
         }
 

@@ -100,7 +100,8 @@ namespace java.io
 
     public class InputStreamReader : Reader
     {
-        public InputStreamReader(InputStream @in, string charsetName) : base(new System.IO.StreamReader(@in, encoding(charsetName), false)) { }
+        // A byte order mark at the start of the stream is skipped, not read as a char.
+        public InputStreamReader(InputStream @in, string charsetName) : base(new System.IO.StreamReader(@in, encoding(charsetName), true)) { }
 
         private static Encoding encoding(string charsetName)
         {
