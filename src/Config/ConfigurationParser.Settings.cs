@@ -196,12 +196,7 @@ namespace com.obrotro.wi.config
             string bypassDuration = (string)settings.get("BYPASSFAILEDSTADURATION");
             if (null != bypassDuration)
             {
-                int d = parseInteger(bypassDuration, "InvalidBypassDuration");
-                if (d < 0)
-                {
-                    throw new ConfigurationException("InvalidBypassDuration", bypassDuration);
-                }
-                globalCfg.setBypassFailedSTADuration(d);
+                globalCfg.setBypassFailedSTADuration(parseNonNegative(bypassDuration, "InvalidBypassDuration"));
             }
 
             // What is asked of the servers.
@@ -492,6 +487,19 @@ namespace com.obrotro.wi.config
         }
 
         /// <summary>
+        /// A whole number of 0 or more; anything else throws the given message key with the text.
+        /// </summary>
+        internal static int parseNonNegative(string str, string msgKey)
+        {
+            int n = parseInteger(str, msgKey);
+            if (n < 0)
+            {
+                throw new ConfigurationException(msgKey, str);
+            }
+            return n;
+        }
+
+        /// <summary>
         /// A whole number, surrounding spaces ignored; anything else throws the given message key
         /// with the text.
         /// </summary>
@@ -656,12 +664,7 @@ namespace com.obrotro.wi.config
                 string bypassDuration = (string)settings.get("BYPASSFAILEDRADIUSSERVERDURATION");
                 if (null != bypassDuration)
                 {
-                    int d = parseInteger(bypassDuration, "InvalidBypassDuration");
-                    if (d < 0)
-                    {
-                        throw new ConfigurationException("InvalidBypassDuration", bypassDuration);
-                    }
-                    radius.setFailedServerDuration(d);
+                    radius.setFailedServerDuration(parseNonNegative(bypassDuration, "InvalidBypassDuration"));
                 }
 
                 return radius;

@@ -259,13 +259,13 @@ namespace com.obrotro.wi.config
                 else if (upperEntry.StartsWith("SSLRELAYPORT:", StringComparison.Ordinal))
                     sslRelayPort = ConfigurationParser.parsePort(value, "InvalidServicePort");
                 else if (upperEntry.StartsWith("BYPASSDURATION:", StringComparison.Ordinal))
-                    bypassDuration = parseNonNegative(value, "InvalidBypassDuration");
+                    bypassDuration = ConfigurationParser.parseNonNegative(value, "InvalidBypassDuration");
                 else if (upperEntry.StartsWith("LOADBALANCE:", StringComparison.Ordinal))
                     loadBalance = ConfigurationParser.parseOnOff(value, "LoadBalance");
                 else if (upperEntry.StartsWith("TICKETTIMETOLIVE:", StringComparison.Ordinal))
-                    ticketTimeToLive = parseNonNegative(value, "InvalidTimeout");
+                    ticketTimeToLive = ConfigurationParser.parseNonNegative(value, "InvalidTimeout");
                 else if (upperEntry.StartsWith("RADETICKETTIMETOLIVE:", StringComparison.Ordinal))
-                    radeTicketTimeToLive = parseNonNegative(value, "InvalidTimeout");
+                    radeTicketTimeToLive = ConfigurationParser.parseNonNegative(value, "InvalidTimeout");
                 else
                     serverEntries.add(entry);
             }
@@ -282,14 +282,6 @@ namespace com.obrotro.wi.config
             MPSFarmConfig farmCfg = new MPSFarmConfig(farmName, xmlServices, transport, sslRelayPort, bypassDuration,
                 loadBalance, ticketTimeToLive, radeTicketTimeToLive);
             return new object[] { farmName, farmCfg };
-        }
-
-        private static int parseNonNegative(System.String str, System.String msgKey)
-        {
-            int n = ConfigurationParser.parseInteger(str, msgKey);
-            if (n < 0)
-                throw new ConfigurationException(msgKey, str);
-            return n;
         }
     }
 }
