@@ -493,6 +493,10 @@ namespace com.obrotro.wi.util
 					// Windows XP
 					s = !isSV1?OS_XP:OS_XP_SV1;
 				}
+				else
+				{
+					s = OS_WINDOWS;
+				}
 			}
 			else if (iosOs)
 			{

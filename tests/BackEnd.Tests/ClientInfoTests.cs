@@ -107,6 +107,7 @@ namespace BackEnd.Tests
         [InlineData("Windows NT 6.0", "WinVista")]
         [InlineData("Windows NT 6.1", "Win7")]
         [InlineData("Windows NT 6.2", "Windows")]
+        [InlineData("Windows NT 10.0; Win64; x64", "Windows")]
         [InlineData("Windows 98", "Windows")]
         public void TellsWindowsVersionsApart(string system, string platform)
         {
