@@ -24,8 +24,8 @@ namespace com.obrotro.wi.config
         private const System.String MSGKEY_TOO_MANY_FARM_GROUPS = "TooManyFarmGroups";
 
         /// <summary>
-        /// Static and shared by every call, so two builds running at once would see each other's
-        /// names.
+        /// Static and shared by every call; buildFarmConfiguration holds its lock for the whole
+        /// build, so two builds running at once wait for each other.
         /// </summary>
         private static java.util.Set storedFarmNames = new java.util.HashSet();
 
@@ -33,13 +33,16 @@ namespace com.obrotro.wi.config
 
         public static void buildFarmConfiguration(Configuration cfg, java.util.Map settings)
         {
-            // clearStoredFarmNames must become before the call to buildRecoveryFarmsConfigs().
-            clearStoredFarmNames();
+            lock (storedFarmNames)
+            {
+                // clearStoredFarmNames must become before the call to buildRecoveryFarmsConfigs().
+                clearStoredFarmNames();
 
-            // Recovery farms go first, so a normal farm reusing a recovery farm's name fails as a
-            // duplicate.
-            buildRecoveryFarmsConfigs(cfg, settings);
-            buildFarmsConfigs(cfg, settings);
+                // Recovery farms go first, so a normal farm reusing a recovery farm's name fails as a
+                // duplicate.
+                buildRecoveryFarmsConfigs(cfg, settings);
+                buildFarmsConfigs(cfg, settings);
+            }
         }
 
         private static void clearStoredFarmNames()
@@ -116,9 +119,9 @@ namespace com.obrotro.wi.config
             System.String upperCaseGroups = ("Groups").ToUpper();
             int farmsConf = 0;
             int groupsConf = 0;
-            // Stays 1 when all 511 farm indexes are filled, so the later scan then rechecks keys
-            // that already had farms.
-            int lastIndexChecked = 1;
+            // Stays 512 when all 511 farm indexes are filled, so the later scan then has nothing
+            // left to check.
+            int lastIndexChecked = 512;
 
             for (int i = 1; i < 512; i++)
             {

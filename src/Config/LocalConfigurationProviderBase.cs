@@ -340,11 +340,11 @@ namespace com.obrotro.wi.config
             }
             catch (System.Exception exception)
             {
-                // Any failure during reload is logged and swallowed. The caches stay cleared, and
-                // the exception itself is not passed to the logger.
+                // Any failure during reload is logged, with the exception, and swallowed. The caches
+                // stay cleared.
                 javaLang.Throwable absorbException;
                 javaLang.Throwable t = absorbException = ThrowableWrapper.wrapThrowable(exception);
-                this.envAdaptor.getDiagnosticLogger().log(MessageType.ERROR, new LocalizableString(this.bundleFactory, MSGKEY_CONF_LOAD_ERROR));
+                this.envAdaptor.getDiagnosticLogger().log(MessageType.ERROR, new LocalizableString(this.bundleFactory, MSGKEY_CONF_LOAD_ERROR), t);
             }
         }
         

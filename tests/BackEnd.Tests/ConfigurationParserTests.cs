@@ -147,6 +147,11 @@ namespace BackEnd.Tests
             ClientPackageConfig win32 = cfg.getClientDeploymentConfiguration().getClientPackageConfig(ClientPlatform.WIN32);
             Assert.Equal("Setup.exe", win32.getFilename());
             Assert.Equal("11.2", win32.getVersion().ToString());
+            // Written with ToString and read back, a URL keeps its colon and comma.
+            win32.setUrl("http://dl.example.test/a,b");
+            ClientPackageConfig copy = new ClientPackageConfig();
+            copy.updateFromString(win32.ToString());
+            Assert.Equal(win32, copy);
 
             Assert.Equal(new[] { ApplistTabConfig.APPS, ApplistTabConfig.DESKTOPS, ApplistTabConfig.CONTENT },
                 cfg.getUIConfiguration().getAccessPointTabs());

@@ -87,9 +87,10 @@ namespace BackEnd.Tests
             // One shared server name keeps a farm the same; removing a farm is not critical.
             Assert.False(current.hasCriticalUpdates(Session("Explicit", Farms("A:s2,s9", "B:s3"), Farms("R:r1"), Farms("G:A,B"))));
             Assert.False(current.hasCriticalUpdates(Session("Explicit", Farms("A:s1"), Farms("R:r1"), Farms("G:A,B"))));
-            // Critical: another authentication, a new farm, a farm with other servers, a changed
+            // Critical: another authentication or domain list, a new farm, a farm with other servers, a changed
             // recovery farm list, changed groups, an object of another type.
             Assert.True(current.hasCriticalUpdates(Session("Anonymous", Farms("A:s1,s2", "B:s3"), Farms("R:r1"), Farms("G:A,B"))));
+            Assert.True(current.hasCriticalUpdates(Session("Explicit\nDomainSelection=CORP", Farms("A:s1,s2", "B:s3"), Farms("R:r1"), Farms("G:A,B"))));
             Assert.True(current.hasCriticalUpdates(Session("Explicit", Farms("A:s1,s2", "B:s3", "C:s4"), Farms("R:r1"), Farms("G:A,B"))));
             Assert.True(current.hasCriticalUpdates(Session("Explicit", Farms("A:s8,s9", "B:s3"), Farms("R:r1"), Farms("G:A,B"))));
             Assert.True(current.hasCriticalUpdates(Session("Explicit", Farms("A:s1,s2", "B:s3"), Farms("R:r1", "S:r2"), Farms("G:A,B"))));

@@ -54,7 +54,8 @@ namespace com.obrotro.wi.config.auth {
             this.domainSelection.add((object)d);
         }
         /// <summary>
-        /// Only the hidden flag is compared here; everything else is left to ExplicitAuth.Equals.
+        /// The hidden flag and the domain list are compared here; everything else is left to
+        /// ExplicitAuth.Equals.
         /// </summary>
         public override bool Equals(object obj) {
             if (!(obj is com.obrotro.wi.config.auth.ExplicitUDPAuth)) {
@@ -65,6 +66,9 @@ namespace com.obrotro.wi.config.auth {
                 if (this.domainFieldHidden != other.domainFieldHidden) {
                     return false;
                 }
+                if (!com.obrotro.wing.util.Objects.equals((object)this.domainSelection, (object)other.domainSelection)) {
+                    return false;
+                }
                 return base.Equals(obj);
             }
         }
@@ -73,7 +77,7 @@ namespace com.obrotro.wi.config.auth {
         /// Equals get the same hash.
         /// </summary>
         public override int GetHashCode() {
-            int hash = base.GetHashCode();
+            int hash = base.GetHashCode() ^ this.domainSelection.GetHashCode();
             if (this.domainFieldHidden) {
                 hash ^= -1967845134;
             }

@@ -197,7 +197,7 @@ namespace com.obrotro.wi.config.client {
         /// <summary>
         /// Only fields that are set are written: non-null strings, and booleans that are true. A
         /// default object therefore gives an empty string, and false flags are left out. Values are
-        /// written without quoting.
+        /// written in double quotes, so a colon or comma in them survives updateFromString.
         /// </summary>
         public override string ToString() {
             java.io.StringWriter writer = new java.io.StringWriter();
@@ -255,7 +255,7 @@ namespace com.obrotro.wi.config.client {
             }
             writer.write(key);
             writer.write(com.obrotro.wi.config.client.ClientPackageConfig.KEY_SEPARATOR);
-            writer.write(value);
+            writer.write("\u0022" + value + "\u0022");
         }
         /// <summary>
         /// The string must not be null. Fields that are not named in it keep their current values.
@@ -287,7 +287,7 @@ namespace com.obrotro.wi.config.client {
                 '\u0022');
             java.util.Map pairs = new java.util.HashMap();
             for (int i = 0; i < tokens.Length; i += 4) {
-                if (i + 2 > tokens.Length) {
+                if (i + 2 >= tokens.Length) {
                     throw new java.lang.IllegalArgumentException("Could not parse key-value pair"
                         );
                 }
