@@ -29,32 +29,31 @@ namespace com.obrotro.wi.config {
 			javaFallbackMode = JavaFallbackMode.NONE;
 			// create default package configs
 			VersionNumber defaultClientVersion = null;
-			// These flags are boxed System.Boolean values passed to the ClientPackageConfig
-			// constructor; only the two Windows packages are built with includedInDownloadURL set
-			// to true.
-			System.Boolean includedInDownloadURL = true;
-			System.Boolean defaultFileSelection = false;
-			System.Boolean usesObrotroCredentialWalletDefault = true;
+			// These flags are passed to the ClientPackageConfig constructor; only the two Windows
+			// packages are built with showEULA set to true.
+			System.Boolean windowsShowEULA = true;
+			System.Boolean defaultShowEULA = false;
+			System.Boolean defaultMui = true;
 			// Every package except Java and streaming shares this identifier; the streaming
 			// package has its own and the Java package has none.
 			System.String defaultUuid = "238f6f83-b8b4-11cf-8771-00a024541ee3";
 			System.String streamingUuid = "4384F3C5-4A9E-4E81-9AAE-4251C2813861";
 			// Each platform is registered through addClientPackageConfig, so a later call for the
 			// same platform replaces the entry rather than adding a second one.
-			addClientPackageConfig(ClientPlatform.WIN32, new ClientPackageConfig("ObrotroOnlinePluginWeb.exe", "Windows", usesObrotroCredentialWalletDefault, null, null, includedInDownloadURL, defaultClientVersion, defaultUuid));
-			addClientPackageConfig(ClientPlatform.STREAMING_WIN32, new ClientPackageConfig("ObrotroOfflinePlugin.exe", "Windows", usesObrotroCredentialWalletDefault, null, null, includedInDownloadURL, defaultClientVersion, streamingUuid));
+			addClientPackageConfig(ClientPlatform.WIN32, new ClientPackageConfig("ObrotroOnlinePluginWeb.exe", "Windows", defaultMui, null, null, windowsShowEULA, defaultClientVersion, defaultUuid));
+			addClientPackageConfig(ClientPlatform.STREAMING_WIN32, new ClientPackageConfig("ObrotroOfflinePlugin.exe", "Windows", defaultMui, null, null, windowsShowEULA, defaultClientVersion, streamingUuid));
 			// The Java package is built with no version and no identifier, so code reading those
 			// values for JAVA must handle null.
-			addClientPackageConfig(ClientPlatform.JAVA, new ClientPackageConfig("JICA-coreN.jar", "Java", usesObrotroCredentialWalletDefault, null, null, defaultFileSelection, null, null));
+			addClientPackageConfig(ClientPlatform.JAVA, new ClientPackageConfig("JICA-coreN.jar", "Java", defaultMui, null, null, defaultShowEULA, null, null));
 			// Only the Linux and Unix packages carry a fixed minimum version here; Windows and Mac
 			// use the null defaultClientVersion.
-			addClientPackageConfig(ClientPlatform.LINUX, new ClientPackageConfig("linuxx86-11.100.158406.tar.gz", "Linux", usesObrotroCredentialWalletDefault, null, null, defaultFileSelection, new VersionNumber("11.100"), defaultUuid));
-			addClientPackageConfig(ClientPlatform.MAC, new ClientPackageConfig("Obrotro online plug-in (web).dmg", "Mac", usesObrotroCredentialWalletDefault, null, null, defaultFileSelection, defaultClientVersion, defaultUuid));
-			// The Unix packages are the only ones built with false for the credential wallet flag.
-			addClientPackageConfig(ClientPlatform.SOLARIS_X86, new ClientPackageConfig("solx86.tar.Z", "Unix", false, null, null, defaultFileSelection, new VersionNumber("8.5"), defaultUuid));
-			addClientPackageConfig(ClientPlatform.SOLARIS_SPARC, new ClientPackageConfig("solaris.tar.Z", "Unix", false, null, null, defaultFileSelection, new VersionNumber("8.59"), defaultUuid));
-			addClientPackageConfig(ClientPlatform.HP_UX, new ClientPackageConfig("hp.tar.Z", "Unix", false, null, null, defaultFileSelection, new VersionNumber("6.3"), defaultUuid));
-			addClientPackageConfig(ClientPlatform.IBM_AIX, new ClientPackageConfig("ibm.tar.Z", "Unix", false, null, null, defaultFileSelection, new VersionNumber("6.3"), defaultUuid));
+			addClientPackageConfig(ClientPlatform.LINUX, new ClientPackageConfig("linuxx86-11.100.158406.tar.gz", "Linux", defaultMui, null, null, defaultShowEULA, new VersionNumber("11.100"), defaultUuid));
+			addClientPackageConfig(ClientPlatform.MAC, new ClientPackageConfig("Obrotro online plug-in (web).dmg", "Mac", defaultMui, null, null, defaultShowEULA, defaultClientVersion, defaultUuid));
+			// The Unix packages are the only ones built with false for the MUI flag.
+			addClientPackageConfig(ClientPlatform.SOLARIS_X86, new ClientPackageConfig("solx86.tar.Z", "Unix", false, null, null, defaultShowEULA, new VersionNumber("8.5"), defaultUuid));
+			addClientPackageConfig(ClientPlatform.SOLARIS_SPARC, new ClientPackageConfig("solaris.tar.Z", "Unix", false, null, null, defaultShowEULA, new VersionNumber("8.59"), defaultUuid));
+			addClientPackageConfig(ClientPlatform.HP_UX, new ClientPackageConfig("hp.tar.Z", "Unix", false, null, null, defaultShowEULA, new VersionNumber("6.3"), defaultUuid));
+			addClientPackageConfig(ClientPlatform.IBM_AIX, new ClientPackageConfig("ibm.tar.Z", "Unix", false, null, null, defaultShowEULA, new VersionNumber("6.3"), defaultUuid));
 		}
 		///
 		/// <summary> Returns legacy client support enabled </summary>

@@ -100,14 +100,14 @@ namespace com.obrotro.wi.config
             LocalisedTextConfiguration l10nCfg,
             java.util.Map settings)
         {
-            ArrayList index = new ArrayList();
+            ArrayList usedTabNames = new ArrayList();
             const string tabKeyPrefix = "APPTAB"; // handled in upper case - internal only!
             bool allResourcesUsed = false;
             int enabledAppTabs = 0;
             string[] validTabNames = new string[] { "AllResources", "Applications", "Desktops", "Content" };
             // Slots are read in order from 1 to 8, and tabs are added in slot order, so gaps
             // between slots are allowed.
-            for (int i = 1; i <= 8; ++i)
+            for (int i = 1; i <= ConfigurationKeys.Tabs_MaxNo; ++i)
             {
                 ApplistTabConfig curTab = null;
                 String curTabKey = tabKeyPrefix + i;
@@ -139,18 +139,18 @@ namespace com.obrotro.wi.config
                 }
                 // A tab type repeated across APPTAB1 to APPTAB8 is rejected; keys left unset or
                 // blank are skipped.
-                if (index.Contains(curTab.getUniqueName()))
+                if (usedTabNames.Contains(curTab.getUniqueName()))
                 {
                     throw new ConfigurationException("InvalidAppTabCombination", validTabNames);
                 }
 
                 uiCfg.addAccessPointTab(curTab);
-                index.Add(curTab.getUniqueName());
+                usedTabNames.Add(curTab.getUniqueName());
                 enabledAppTabs++;
             }
 
             // The defaults apply only when no slot holds a value.
-            if (index.Count == 0) // nothing defined in user settings - use default
+            if (usedTabNames.Count == 0) // nothing defined in user settings - use default
             {
                 uiCfg.addAccessPointTab(ApplistTabConfig.APPS);
                 uiCfg.addAccessPointTab(ApplistTabConfig.DESKTOPS);
@@ -586,8 +586,8 @@ namespace com.obrotro.wi.config
             string clientIcaIBMAIX = (string)settings.get("CLIENTICAIBMAIX");
             addClientPackageConfig(cfg, clientIcaIBMAIX, ClientPlatform.IBM_AIX);
 
-            string clientIcaHpUnixUnix = (string)settings.get("CLIENTICAHPUXUNIX");
-            addClientPackageConfig(cfg, clientIcaHpUnixUnix, ClientPlatform.HP_UX);
+            string clientIcaHpUx = (string)settings.get("CLIENTICAHPUXUNIX");
+            addClientPackageConfig(cfg, clientIcaHpUx, ClientPlatform.HP_UX);
 
             string clientIcaMac = (string)settings.get("CLIENTICAMAC");
             addClientPackageConfig(cfg, clientIcaMac, ClientPlatform.MAC);
@@ -700,31 +700,23 @@ namespace com.obrotro.wi.config
 
             // Each setting key that starts with one of the prefixes below is followed by a
             // language code; its value is stored as the localized text for that language.
-            string messprefix = null;
-
             // Welcome Message
-            messprefix = "WELCOMEMESSAGE_";
-            setLocalisedTexts(settings, messprefix, cfg);
+            setLocalisedTexts(settings, "WELCOMEMESSAGE_", cfg);
 
             // Footer text
-            messprefix = "FOOTERTEXT_";
-            setLocalisedTexts(settings, messprefix, cfg);
+            setLocalisedTexts(settings, "FOOTERTEXT_", cfg);
 
             // Login Title
-            messprefix = "LOGINTITLE_";
-            setLocalisedTexts(settings, messprefix, cfg);
+            setLocalisedTexts(settings, "LOGINTITLE_", cfg);
 
             // Login Syetm Message
-            messprefix = "LOGINSYSMESSAGE_";
-            setLocalisedTexts(settings, messprefix, cfg);
+            setLocalisedTexts(settings, "LOGINSYSMESSAGE_", cfg);
 
             // App System Messages
-            messprefix = "APPSYSMESSAGE_";
-            setLocalisedTexts(settings, messprefix, cfg);
+            setLocalisedTexts(settings, "APPSYSMESSAGE_", cfg);
 
              // App Welcome Message
-            messprefix = "APPWELCOMEMESSAGE_";
-            setLocalisedTexts(settings, messprefix, cfg);
+            setLocalisedTexts(settings, "APPWELCOMEMESSAGE_", cfg);
 
             // Pre Login Message
             setLocalisedTexts(settings, "PRELOGINMESSAGEBUTTON_", cfg);
@@ -1146,7 +1138,7 @@ namespace com.obrotro.wi.config
             java.util.List upnSuffixes = parseStringList(upnSuffixStr);
 
             // An empty or missing setting falls back to EXPLICIT alone.
-            string[] methods = validateAuthMethods(settings);
+            string[] methods = readAuthMethodNames(settings);
 
             for (int i = 0; i < methods.Length; i++)
             {
@@ -1278,13 +1270,10 @@ namespace com.obrotro.wi.config
 
         private static string getString(java.util.Map settings, string name)
         {
-            String mapKey = name.ToUpper();
-            Object obj = settings.get(mapKey);
-            string str = (string)obj;
-            return str;
+            return (string)settings.get(name.ToUpper());
         }
 
-        private static string[] validateAuthMethods(java.util.Map settings)
+        private static string[] readAuthMethodNames(java.util.Map settings)
         {
             // Authencation Methods
             string authMethods = (string)settings.get("WIAUTHENTICATIONMETHODS");
@@ -1535,13 +1524,13 @@ namespace com.obrotro.wi.config
                 auth.setTreeName(treeName.Trim());
 
                 // Search Context List
-                string viewList = (string)settings.get("SEARCHCONTEXTLIST");
-                if (null != viewList)
+                string contextList = (string)settings.get("SEARCHCONTEXTLIST");
+                if (null != contextList)
                 {
-                    String[] views = Strings.split(viewList, ',');
-                    for (int i = 0; i < views.Length; i++)
+                    String[] contexts = Strings.split(contextList, ',');
+                    for (int i = 0; i < contexts.Length; i++)
                     {
-                        auth.addContext(views[i].Trim());
+                        auth.addContext(contexts[i].Trim());
                     }
                 }
 
@@ -2171,20 +2160,20 @@ namespace com.obrotro.wi.config
             GlobalConfiguration globalcfg, java.util.List appAccessMethods)
         {
             // client types enabled by the configured application access methods
-            ArrayList ports = new ArrayList(4);
+            ArrayList clientTypes = new ArrayList(4);
             
             if (appAccessMethods.contains(AppAccessMethod.REMOTE))
             {
-                ports.Add(ClientType.ICA_30);
-                ports.Add(ClientType.RDP);
+                clientTypes.Add(ClientType.ICA_30);
+                clientTypes.Add(ClientType.RDP);
             }
 
             if (appAccessMethods.contains(AppAccessMethod.STREAMING))
             {
-                ports.Add(ClientType.RADE);
+                clientTypes.Add(ClientType.RADE);
             }
 
-            globalcfg.setClientTypes((ClientType[])(ports.ToArray(typeof(ClientType))));
+            globalcfg.setClientTypes((ClientType[])(clientTypes.ToArray(typeof(ClientType))));
         }
 
         private static void buildHash(WIConfiguration config, java.util.Map settings)

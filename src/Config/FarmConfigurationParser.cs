@@ -56,7 +56,7 @@ namespace com.obrotro.wi.config
 
             // Reads RECOVERYFARM1, RECOVERYFARM2 and so on, stopping at the first missing index; a
             // gap hides every later entry. The index never exceeds 511.
-            for (int i = 1; i < 512; i++)
+            for (int i = 1; i < ConfigurationKeys.Farm_MaxNo; i++)
             {
                 object[] nameCfg = buildSingleFarmConfig(cfg, settings, upperCaseFarmRecovery + i);
                 if (nameCfg == null)
@@ -121,9 +121,9 @@ namespace com.obrotro.wi.config
             int groupsConf = 0;
             // Stays 512 when all 511 farm indexes are filled, so the later scan then has nothing
             // left to check.
-            int lastIndexChecked = 512;
+            int lastIndexChecked = ConfigurationKeys.Farm_MaxNo;
 
-            for (int i = 1; i < 512; i++)
+            for (int i = 1; i < ConfigurationKeys.Farm_MaxNo; i++)
             {
                 object[] nameCfg = buildSingleFarmConfig(cfg, settings, upperCaseFarm + i);
                 if (nameCfg == null)
@@ -159,7 +159,7 @@ namespace com.obrotro.wi.config
 
 
             //check all remaining options that the user may erroneously have provided for
-            for (int i = lastIndexChecked; i < 512; i++)
+            for (int i = lastIndexChecked; i < ConfigurationKeys.Farm_MaxNo; i++)
             {
                 System.String groupDefinition = (System.String)settings.get(upperCaseFarm + i + upperCaseGroups);
                 if (!com.obrotro.wing.util.Strings.isEmpty(groupDefinition))
@@ -167,9 +167,9 @@ namespace com.obrotro.wi.config
             }
         }
 
-        private static java.util.Set parseSingleFarmGroups(Configuration cfg, java.util.Map settings, System.String farmSettingKey, System.String farmName)
+        private static java.util.Set parseSingleFarmGroups(Configuration cfg, java.util.Map settings, System.String groupsSettingKey, System.String farmName)
         {
-            System.String groupDefinition = (System.String)settings.get(farmSettingKey);
+            System.String groupDefinition = (System.String)settings.get(groupsSettingKey);
             if (groupDefinition == null)
                 return null;
 
@@ -177,10 +177,10 @@ namespace com.obrotro.wi.config
             // An entry that is present but blank is an error, whereas an absent key means no
             // groups.
             if (groups.Length == 0 || groupDefinition.Trim().Length == 0)
-                throw new ConfigurationException(MSGKEY_NO_VALUES, farmSettingKey);
+                throw new ConfigurationException(MSGKEY_NO_VALUES, groupsSettingKey);
 
             if (groups.Length > 512)
-                throw new ConfigurationException(MSGKEY_TOO_MANY_FARM_GROUPS, farmSettingKey);
+                throw new ConfigurationException(MSGKEY_TOO_MANY_FARM_GROUPS, groupsSettingKey);
 
 
             //build the Set and validate the values

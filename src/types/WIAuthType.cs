@@ -49,12 +49,12 @@ namespace com.obrotro.wi.types
 
         public override int GetHashCode()
         {
-            int num = 31;
-            int num2 = 1;
+            int prime = 31;
+            int result = 1;
             // Equivalent to 31 plus the name's hash; a null name hashes to 31, matching Equals
             // treating two null names as equal.
-            num2 = num * num2 + ((name == null) ? 0 : StringImpl.hashCode(name));
-            return num2;
+            result = prime * result + ((name == null) ? 0 : StringImpl.hashCode(name));
+            return result;
         }
 
         public override bool Equals(object obj)
@@ -90,7 +90,7 @@ namespace com.obrotro.wi.types
 
         public new object MemberwiseClone()
         {
-            global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }
