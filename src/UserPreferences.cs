@@ -157,7 +157,7 @@ namespace com.obrotro.wi
 			// A fresh set is used so that later changes to this preference do not alter the
 			// configuration's selected packages.
 			javaClientPackages = new java.util.HashSet();
-			Sets.addAll(javaClientPackages, (java.util.Collection) config.getClientDeploymentConfiguration().getJavaClientConfig().getSelectedPackages());
+			Sets.addAll(javaClientPackages, config.getClientDeploymentConfiguration().getJavaClientConfig().getSelectedPackages());
 			clientType = config.getClientDeploymentConfiguration().getDefaultClient();
 			bandwidthPreference = config.getClientConnectionConfiguration().getDefaultBandwidthProfile();
 			colorDepthPreference = config.getClientConnectionConfiguration().getDefaultColorDepth();
@@ -241,7 +241,7 @@ namespace com.obrotro.wi
 			b.javaClientPackages = new java.util.HashSet();
 			// Copied into a new set so that callers editing the returned preferences cannot change
 			// DEFAULT_JAVA_PACKAGES.
-			b.javaClientPackages.addAll((java.util.Collection) java.util.Arrays.asList((System.Object[]) DEFAULT_JAVA_PACKAGES));
+			b.javaClientPackages.addAll(java.util.Arrays.asList(DEFAULT_JAVA_PACKAGES));
 			b.loginDomainPreference = null;
 			b.forcedClient = java.lang.Boolean.FALSE;
 			b.viewStyles = null;
@@ -523,7 +523,7 @@ namespace com.obrotro.wi
 			b = new UserPreferences(this);
 			// A null allowed-methods set means no limit. A set that does not contain the current
 			// method, including a null method, falls back to the default.
-			if ((System.Object) (filter.getAllowedAuthMethods()) != null)
+			if (filter.getAllowedAuthMethods() != null)
 			{
 				if (!filter.getAllowedAuthMethods().contains(b.getAuthMethod()))
 				{
@@ -571,7 +571,7 @@ namespace com.obrotro.wi
 			}
 			else
 			{
-				if ((System.Object) (filter.getAllowedClients()) != null)
+				if (filter.getAllowedClients() != null)
 				{
 					if (!filter.getAllowedClients().contains(b.getClientType()))
 					{
@@ -583,14 +583,14 @@ namespace com.obrotro.wi
 			// in defaults stays null.
 			if (!filter.getAllowJICAPackages())
 			{
-				if ((System.Object) (defaults.getJavaClientPackages()) == null)
+				if (defaults.getJavaClientPackages() == null)
 				{
 					b.setJavaClientPackages(null);
 				}
 				else
 				{
 					java.util.HashSet newSet = new java.util.HashSet();
-					Sets.addAll((java.util.Set) newSet, (java.util.Collection) defaults.getJavaClientPackages());
+					Sets.addAll(newSet, defaults.getJavaClientPackages());
 					b.setJavaClientPackages(newSet);
 				}
 			}
@@ -663,11 +663,11 @@ namespace com.obrotro.wi
 		/// </summary>
 		private void filterViewStyles(java.util.Map actual, java.util.Set allowed)
 		{
-			if ((System.Object) actual == null)
+			if (actual == null)
 			{
 				return;
 			}
-			if ((System.Object) allowed == null)
+			if (allowed == null)
 			{
 				actual.clear();
 				return;
@@ -743,12 +743,12 @@ namespace com.obrotro.wi
 				b.clientType = clientType;
 			}
 			// Only copies when this instance has a set, so a null on both sides stays null.
-			if ((System.Object) (b.javaClientPackages) == null)
+			if (b.javaClientPackages == null)
 			{
-				if ((System.Object) (javaClientPackages) != null)
+				if (javaClientPackages != null)
 				{
 					b.javaClientPackages = new java.util.HashSet();
-					Sets.addAll(b.javaClientPackages, (java.util.Collection) javaClientPackages);
+					Sets.addAll(b.javaClientPackages, javaClientPackages);
 				}
 			}
 			if (b.keyPassthrough == null)
@@ -838,10 +838,10 @@ namespace com.obrotro.wi
 			logoffApps = toCopy.logoffApps;
 			currentFolders = toCopy.currentFolders == null ? null : new java.util.HashMap(toCopy.currentFolders);
 			locale = toCopy.locale;
-			if ((System.Object) (toCopy.javaClientPackages) != null)
+			if (toCopy.javaClientPackages != null)
 			{
 				javaClientPackages = new java.util.HashSet();
-				Sets.addAll(javaClientPackages, (java.util.Collection) toCopy.javaClientPackages);
+				Sets.addAll(javaClientPackages, toCopy.javaClientPackages);
 			}
 			else
 			{
@@ -871,14 +871,14 @@ namespace com.obrotro.wi
 			// The plain COM port setting is only ever TRUE or null, and it is TRUE exactly when
 			// virtual COM is TRUE. A null or FALSE virtualCOMPortEnabled therefore leaves it unset
 			// rather than forcing it off.
-			dest.setCOMPortEnabled(!java.lang.Boolean.TRUE.Equals((System.Object) getVirtualCOMPortEnabled()) ? null : java.lang.Boolean.TRUE);
+			dest.setCOMPortEnabled(!java.lang.Boolean.TRUE.Equals(getVirtualCOMPortEnabled()) ? null : java.lang.Boolean.TRUE);
 			dest.setLocale(locale);
 			dest.setAppDisplaySize(appDisplaySizePreference == null ? null : appDisplaySizePreference.toAppDisplaySize());
 			dest.setColorDepth(colorDepthPreference == null ? null : colorDepthPreference.toColorDepth());
 			dest.setAudioQuality(audioQualityPreference == null ? null : audioQualityPreference.toAudioQuality());
 			// Anything other than TRUE, including null, maps to no font smoothing. So a preference
 			// that was never set turns ClearType off; it does not fall back to the client default.
-			dest.setAllowClearTypeRemoting(!java.lang.Boolean.TRUE.Equals((System.Object) getAllowClearTypeRemoting()) ? com.obrotro.wing.types.ClearTypeRemoting.FONT_SMOOTHING_NONE : com.obrotro.wing.types.ClearTypeRemoting.FONT_SMOOTHING_CLIENT_DEFAULT);
+			dest.setAllowClearTypeRemoting(!java.lang.Boolean.TRUE.Equals(getAllowClearTypeRemoting()) ? com.obrotro.wing.types.ClearTypeRemoting.FONT_SMOOTHING_NONE : com.obrotro.wing.types.ClearTypeRemoting.FONT_SMOOTHING_CLIENT_DEFAULT);
 		}
 
 		public virtual System.String getLoginDomainPreference()
@@ -916,7 +916,7 @@ namespace com.obrotro.wi
 		/// </summary>
 		public override System.String ToString()
 		{
-			return new java.lang.StringBuffer().append("Auth Method: ").append((System.Object) authMethod).append("\n").append("App Display Size Preference: ").append((System.Object) appDisplaySizePreference).append("\n").append("Windows Key Passthrough: ").append((System.Object) keyPassthrough).append("\n").append("Color Depth Preference: ").append((System.Object) colorDepthPreference).append("\n").append("Audio Quality Preference: ").append((System.Object) audioQualityPreference).append("\n").append("Printer Mapping: ").append((System.Object) printerEnabled).append("\n").append("Special Folder Redirection: ").append((System.Object) specialFolderRedirectionEnabled).append("\n").append("Virtual COM Port Emulation: ").append((System.Object) virtualCOMPortEnabled).append("\n").append("Remember Folder: ").append((System.Object) rememberFolder).append("\n").append("Silent Authentication: ").append((System.Object) useSilentAuth).append("\n").append("Layout Type: ").append((System.Object) layoutType).append("\n").append("Client Type: ").append((System.Object) clientType).append("\n").append("Java Packages: ").append((System.Object) javaClientPackages).append("\n").append("Bandwidth: ").append((System.Object) bandwidthPreference).append("\n").append("Reconnect At Login: ").append((System.Object) reconnectAtLoginAction).append("\n").append("Reconnect Button: ").append((System.Object) reconnectButtonAction).append("\n").append("Logoff Apps: ").append((System.Object) logoffApps).append("\n").append("Current Folders: ").append((System.Object) currentFolders).append("\n").append("Locale: ").append((System.Object) locale).append("\n").append("Prefered Login Domain: ").append(loginDomainPreference).append("\n").append("Forced Client: ").append((System.Object) forcedClient).append("\n").append("View Styles: ").append((System.Object) viewStyles).append("\n").append("Compact View Style: ").append((System.Object) compactViewStyle).append("\n").append("Show Search: ").append((System.Object) showSearch).append("\n").append("Show Hints: ").append((System.Object) showHints).append("\n").append("Current Tab: ").append(currentTab).append("\n").ToString();
+			return new java.lang.StringBuffer().append("Auth Method: ").append(authMethod).append("\n").append("App Display Size Preference: ").append(appDisplaySizePreference).append("\n").append("Windows Key Passthrough: ").append(keyPassthrough).append("\n").append("Color Depth Preference: ").append(colorDepthPreference).append("\n").append("Audio Quality Preference: ").append(audioQualityPreference).append("\n").append("Printer Mapping: ").append(printerEnabled).append("\n").append("Special Folder Redirection: ").append(specialFolderRedirectionEnabled).append("\n").append("Virtual COM Port Emulation: ").append(virtualCOMPortEnabled).append("\n").append("Remember Folder: ").append(rememberFolder).append("\n").append("Silent Authentication: ").append(useSilentAuth).append("\n").append("Layout Type: ").append(layoutType).append("\n").append("Client Type: ").append(clientType).append("\n").append("Java Packages: ").append(javaClientPackages).append("\n").append("Bandwidth: ").append(bandwidthPreference).append("\n").append("Reconnect At Login: ").append(reconnectAtLoginAction).append("\n").append("Reconnect Button: ").append(reconnectButtonAction).append("\n").append("Logoff Apps: ").append(logoffApps).append("\n").append("Current Folders: ").append(currentFolders).append("\n").append("Locale: ").append(locale).append("\n").append("Prefered Login Domain: ").append(loginDomainPreference).append("\n").append("Forced Client: ").append(forcedClient).append("\n").append("View Styles: ").append(viewStyles).append("\n").append("Compact View Style: ").append(compactViewStyle).append("\n").append("Show Search: ").append(showSearch).append("\n").append("Show Hints: ").append(showHints).append("\n").append("Current Tab: ").append(currentTab).append("\n").ToString();
 		}
 	}
 

@@ -129,7 +129,7 @@ namespace com.obrotro.wi
 					{
 						continue;
 					}
-					System.String key = trimmed.Substring(0, (Int32)(pos)).Trim();
+					System.String key = trimmed.Substring(0, pos).Trim();
 					System.String val = trimmed.Substring(pos + 1).Trim();
 					result.put(key, val);
 				}

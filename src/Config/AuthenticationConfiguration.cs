@@ -88,11 +88,11 @@ namespace com.obrotro.wi.config {
             this.hideAccountLockedDisabledErrors = value;
         }
         public object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         public override String ToString() {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
     }
 }

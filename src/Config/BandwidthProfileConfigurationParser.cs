@@ -38,15 +38,15 @@ namespace com.obrotro.wi.config {
                 return null;
             } else {
                 throw new ConfigurationException(com.obrotro.wi.config.BandwidthProfileConfigurationParser.UNKNOWN_BANDWIDTH_PROFILE, 
-                    (object)profileName);
+                    profileName);
             }
         }
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         public override String ToString() {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
     }
 

@@ -66,11 +66,11 @@ namespace com.obrotro.wi.config {
             this.headerFontColor = headerFontColor;
         }
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         public override String ToString() {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
     }
 }

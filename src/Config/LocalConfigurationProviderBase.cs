@@ -342,8 +342,7 @@ namespace com.obrotro.wi.config
             {
                 // Any failure during reload is logged, with the exception, and swallowed. The caches
                 // stay cleared.
-                javaLang.Throwable absorbException;
-                javaLang.Throwable t = absorbException = ThrowableWrapper.wrapThrowable(exception);
+                javaLang.Throwable t = ThrowableWrapper.wrapThrowable(exception);
                 this.envAdaptor.getDiagnosticLogger().log(MessageType.ERROR, new LocalizableString(this.bundleFactory, MSGKEY_CONF_LOAD_ERROR), t);
             }
         }

@@ -438,15 +438,14 @@ namespace com.obrotro.wi.config
 
 		private java.util.Map getConfigs(com.obrotro.wing.types.ServiceAddress service)
 		{
-			RemoteConfigurationProvider outerThis = this;
 			try
 			{
-				string[] chunkIDs = outerThis.getChunkIDs(service);
+				string[] chunkIDs = this.getChunkIDs(service);
 				if (chunkIDs == null)
 				{
 					return null;
 				}
-				return outerThis.getChunkContents(service, chunkIDs);
+				return this.getChunkContents(service, chunkIDs);
 			}
 			catch (com.obrotro.wing.core.xmlclient.types.WireException e)
 			{
@@ -460,12 +459,11 @@ namespace com.obrotro.wi.config
 		/// <exception cref="com.obrotro.wing.core.xmlclient.types.WireException"></exception>
 		private string[] getChunkIDs(com.obrotro.wing.types.ServiceAddress service)
 		{
-			RemoteConfigurationProvider outerThis = this;
 			com.obrotro.wing.core.xmlclient.transactions.config.ChunkIdsTransaction cit = new
-				 com.obrotro.wing.core.xmlclient.transactions.config.ChunkIdsTransaction(outerThis
+				 com.obrotro.wing.core.xmlclient.transactions.config.ChunkIdsTransaction(this
 				.getIOConfig(), configSource.getTransportType(), service.getHost(), service.getPort
 				(), service.getHost(), configSource.getSSLrelayPort());
-			cit.setComponentInstanceId(outerThis.getCompleteSiteId());
+			cit.setComponentInstanceId(this.getCompleteSiteId());
 			cit.setComponentVersion(version);
 			try
 			{
@@ -473,14 +471,14 @@ namespace com.obrotro.wi.config
 			}
 			catch (com.obrotro.wing.core.xmlclient.types.TransactionStatusException e)
 			{
-				if (((com.obrotro.wing.core.xmlclient.types.XmlClientException)e).isEqual("NotRegistered"))
+				if (e.isEqual("NotRegistered"))
 				{
 					envAdaptor.getDiagnosticLogger().log(com.obrotro.wing.MessageType.INFORMATION, new 
 						com.obrotro.wing.util.LocalizableString(bundleFactory, MSGKEY_SITE_NOT_REGISTERED
 						, new object[] { service.ToString() }));
 					// Even after registering, this returns null, so configuration for this service
 					// is only asked for again on a later pass.
-					outerThis.registerSite(service);
+					this.registerSite(service);
 				}
 				else
 				{
@@ -507,12 +505,11 @@ namespace com.obrotro.wi.config
 		private java.util.Map getChunkContents(com.obrotro.wing.types.ServiceAddress service
 			, string[] chunkIDs)
 		{
-			RemoteConfigurationProvider outerThis = this;
 			com.obrotro.wing.core.xmlclient.transactions.config.ConfigurationTransaction ct = new
-				 com.obrotro.wing.core.xmlclient.transactions.config.ConfigurationTransaction(outerThis
+				 com.obrotro.wing.core.xmlclient.transactions.config.ConfigurationTransaction(this
 				.getIOConfig(), configSource.getTransportType(), service.getHost(), service.getPort
 				(), service.getHost(), configSource.getSSLrelayPort());
-			ct.setComponentInstanceId(outerThis.getCompleteSiteId());
+			ct.setComponentInstanceId(this.getCompleteSiteId());
 			ct.setComponentVersion(version);
 			// The set drops duplicate chunk IDs.
 			java.util.HashSet idSet = new java.util.HashSet();
@@ -537,14 +534,13 @@ namespace com.obrotro.wi.config
 
 		private void registerSite(com.obrotro.wing.types.ServiceAddress service)
 		{
-			RemoteConfigurationProvider outerThis = this;
 			try
 			{
 				com.obrotro.wing.core.xmlclient.transactions.config.RegistrationTransaction rt = new
-					 com.obrotro.wing.core.xmlclient.transactions.config.RegistrationTransaction(outerThis
+					 com.obrotro.wing.core.xmlclient.transactions.config.RegistrationTransaction(this
 					.getIOConfig(), configSource.getTransportType(), service.getHost(), service.getPort
 					(), service.getHost(), configSource.getSSLrelayPort());
-				rt.setComponentInstanceId(outerThis.getCompleteSiteId());
+				rt.setComponentInstanceId(this.getCompleteSiteId());
 				rt.setComponentVersion(version);
 				java.util.HashMap regInfo = new java.util.HashMap();
 				regInfo.put(REG_TYPE, productType);

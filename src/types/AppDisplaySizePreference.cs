@@ -21,9 +21,8 @@ namespace com.obrotro.wi.types {
 		below. */
 		private const int SCREEN_PERCENT_DEFAULT = 80;
 		/// <summary>
-		/// Used as fallbacks when no size is held or a dimension is zero; getWindowHRes and
-		/// getWindowVRes use the literals 1024 and 768 rather than these names, so keep them in
-		/// step.
+		/// Used by getWindowHRes and getWindowVRes as fallbacks when no size is held or a
+		/// dimension is zero.
 		/// </summary>
 		private const int SCREEN_WIDTH_DEFAULT = 1024;
 		private const int SCREEN_HEIGHT_DEFAULT = 768;
@@ -66,7 +65,7 @@ namespace com.obrotro.wi.types {
 			this.windowSize = null;
 			this.windowSize = windowSize;
 			this.windowSizeString = windowSize.ToString();
-			allSizes.put((object) windowSize, (object) this);
+			allSizes.put(windowSize, this);
 		}
 		
 		/// <summary>
@@ -80,13 +79,11 @@ namespace com.obrotro.wi.types {
 
 		public virtual long getWindowHRes() {
 			// For example, a percentage size or no preference with width 0 reports 1024.
-			long hRes = (object) this.windowSize == null || this.windowSize.getWidth() == 0L ? 1024L : this.windowSize.getWidth();
-			return hRes;
+			return this.windowSize == null || this.windowSize.getWidth() == 0L ? SCREEN_WIDTH_DEFAULT : this.windowSize.getWidth();
 		}
 
 		public virtual bool isSeamless() {
-			bool seamless = (object) this.windowSize != null && this.windowSize.isSeamless();
-			return seamless;
+			return this.windowSize != null && this.windowSize.isSeamless();
 		}
 		
 		public virtual com.obrotro.wing.types.AppDisplaySize toAppDisplaySize() {
@@ -94,18 +91,16 @@ namespace com.obrotro.wi.types {
 		}
 
 		public virtual long getWindowVRes() {
-			long vRes = (object) this.windowSize == null || this.windowSize.getHeight() == 0L ? 768L : this.windowSize.getHeight();
-			return vRes;
+			return this.windowSize == null || this.windowSize.getHeight() == 0L ? SCREEN_HEIGHT_DEFAULT : this.windowSize.getHeight();
 		}
 
 		public virtual int getScreenPercent() {
 			// A null size or a pixel size reports the default 80 percent.
-			var percent = (object) this.windowSize == null || !this.windowSize.isPercentage() ? SCREEN_PERCENT_DEFAULT : this.windowSize.getPercentage();
-			return percent;
+			return this.windowSize == null || !this.windowSize.isPercentage() ? SCREEN_PERCENT_DEFAULT : this.windowSize.getPercentage();
 		}
 		
 		public static AppDisplaySizePreference fromAppDisplaySize(com.obrotro.wing.types.AppDisplaySize displaySize) {
-			if ((object) displaySize == null) {
+			if (displaySize == null) {
 				return NO_PREFERENCE;
 			} else {
 			    // Preset sizes come back as the shared instance. Other percentage or pixel sizes
@@ -135,9 +130,9 @@ namespace com.obrotro.wi.types {
 			// compared, ignoring case, with NoPreference. Anything else gives null.
 			displaySize = com.obrotro.wing.types.AppDisplaySize.fromString(windowSizeUnparsedStr);
 		
-		    if ((object) displaySize != null) {
+		    if (displaySize != null) {
 			    preference = fromAppDisplaySize(displaySize);
-		    } else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NO_PREFERENCE_STR, (object) windowSizeUnparsedStr)) {
+		    } else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NO_PREFERENCE_STR, windowSizeUnparsedStr)) {
 			    preference = NO_PREFERENCE;
 		    }
 		
@@ -153,7 +148,7 @@ namespace com.obrotro.wi.types {
 		}
 
 		public override string ToString() {
-			if ((object) windowSize != null) {
+			if (windowSize != null) {
 				return windowSize.ToString();
 			} else {
 				return NO_PREFERENCE_STR;
@@ -173,8 +168,7 @@ namespace com.obrotro.wi.types {
 				return false;
 			} else {
 				AppDisplaySizePreference other = (AppDisplaySizePreference) obj;
-				bool equal = com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(windowSizeString, (object) other.windowSizeString);
-				return equal;
+				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(windowSizeString, other.windowSizeString);
 			}
 		}
 
@@ -182,8 +176,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public virtual object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

@@ -41,23 +41,23 @@ namespace com.obrotro.wi.types {
 			// Every test runs even after a match, so if two options ever shared text the later one
 			// would win. Matching ignores case, and no match gives null.
 			AudioQualityPreference preference = null;
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NO_PREFERENCE.ToString(), (object) audioQuality)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NO_PREFERENCE.ToString(), audioQuality)) {
 				preference = NO_PREFERENCE;
 			}
 			
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(HIGH.ToString(), (object) audioQuality)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(HIGH.ToString(), audioQuality)) {
 				preference = HIGH;
 			}
 			
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(MEDIUM.ToString(), (object) audioQuality)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(MEDIUM.ToString(), audioQuality)) {
 				preference = MEDIUM;
 			}
 			
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(LOW.ToString(), (object) audioQuality)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(LOW.ToString(), audioQuality)) {
 				preference = LOW;
 			}
 			
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(OFF.ToString(), (object) audioQuality)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(OFF.ToString(), audioQuality)) {
 				preference = OFF;
 			}
 
@@ -68,8 +68,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

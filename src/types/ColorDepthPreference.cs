@@ -37,15 +37,15 @@ namespace com.obrotro.wi.types {
 			// Returns on the first case-insensitive match, checking NO_PREFERENCE, then
 			// COLOR_TRUE, then COLOR_HIGH; unknown text gives null.
 			ColorDepthPreference preference = null;
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NO_PREFERENCE.ToString(), (object) colorDepth)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NO_PREFERENCE.ToString(), colorDepth)) {
 				return NO_PREFERENCE;
 			}
 			
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(COLOR_TRUE.ToString(), (object) colorDepth)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(COLOR_TRUE.ToString(), colorDepth)) {
 				return COLOR_TRUE;
 			}
 			
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(COLOR_HIGH.ToString(), (object) colorDepth)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(COLOR_HIGH.ToString(), colorDepth)) {
 				return COLOR_HIGH;
 			}
 
@@ -56,8 +56,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public virtual object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

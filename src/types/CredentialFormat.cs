@@ -32,12 +32,12 @@ namespace com.obrotro.wi.types {
 		public static CredentialFormat fromString(string str) {
 			// Case-insensitive match; an unknown value gives null, so callers must supply their
 			// own default.
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ALL.ToString(), (object) str)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ALL.ToString(), str)) {
 				return ALL;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(UPN.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(UPN.ToString(), str)) {
 				return UPN;
 			} else {
-				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DOMAIN_USERNAME.ToString(), (object) str) ? DOMAIN_USERNAME : null;
+				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DOMAIN_USERNAME.ToString(), str) ? DOMAIN_USERNAME : null;
 			}
 		}
 
@@ -46,7 +46,7 @@ namespace com.obrotro.wi.types {
 				return false;
 			} else {
 				CredentialFormat other = (CredentialFormat) obj;
-				return Objects.equals((object) this.name, (object) other.name);
+				return Objects.equals(this.name, other.name);
 			}
 		}
 
@@ -65,8 +65,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

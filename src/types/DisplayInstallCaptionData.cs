@@ -51,8 +51,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public virtual object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(4227073)]

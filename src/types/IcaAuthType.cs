@@ -32,18 +32,18 @@ namespace com.obrotro.wi.types {
 		public static IcaAuthType fromString(string str) {
 			// Each name is checked in turn, ignoring case, and the first match wins. Distinct
 			// names are needed so each method can be reached; an unknown name gives null.
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ANONYMOUS.ToString(), (object) str)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ANONYMOUS.ToString(), str)) {
 				return ANONYMOUS;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(EXPLICIT.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(EXPLICIT.ToString(), str)) {
 				return EXPLICIT;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SMARTCARD.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SMARTCARD.ToString(), str)) {
 				return SMARTCARD;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(PASSTHROUGH.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(PASSTHROUGH.ToString(), str)) {
 				return PASSTHROUGH;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SMARTCARD_PASSTHROUGH.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SMARTCARD_PASSTHROUGH.ToString(), str)) {
 				return SMARTCARD_PASSTHROUGH;
 			} else {
-				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(KERBEROS_PASSTHROUGH.ToString(), (object) str) ? KERBEROS_PASSTHROUGH : null;
+				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(KERBEROS_PASSTHROUGH.ToString(), str) ? KERBEROS_PASSTHROUGH : null;
 			}
 		}
 
@@ -56,7 +56,7 @@ namespace com.obrotro.wi.types {
 				return false;
 			} else {
 				IcaAuthType other = (IcaAuthType) obj;
-				return Objects.equals((object) this.name, (object) other.name);
+				return Objects.equals(this.name, other.name);
 			}
 		}
 
@@ -74,8 +74,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

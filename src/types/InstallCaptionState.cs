@@ -29,12 +29,12 @@ namespace com.obrotro.wi.types {
 		public static InstallCaptionState fromString(string str) {
 			// Checks AUTO, then QUIET, then OFF, ignoring case; anything else, including null,
 			// gives null.
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(AUTO.ToString(), (object) str)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(AUTO.ToString(), str)) {
 				return AUTO;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(QUIET.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(QUIET.ToString(), str)) {
 				return QUIET;
 			} else {
-				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(OFF.ToString(), (object) str) ? OFF : null;
+				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(OFF.ToString(), str) ? OFF : null;
 			}
 		}
 
@@ -42,8 +42,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

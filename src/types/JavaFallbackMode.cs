@@ -36,7 +36,7 @@ namespace com.obrotro.wi.types {
 			this.configString = configString;
 			// Self-registration means any new mode only needs a static field and a constructor
 			// call to become parseable.
-			ALL_INSTANCES.add((object) this);
+			ALL_INSTANCES.add(this);
 		}
 
         public override string ToString() { 
@@ -56,7 +56,7 @@ namespace com.obrotro.wi.types {
 			java.util.Iterator iterator = ALL_INSTANCES.iterator();
 			while (iterator.hasNext()) {
 				JavaFallbackMode mode = (JavaFallbackMode) iterator.next();
-				if (com.ms.vjsharp.lang.StringImpl.equals(mode.configString, (object) str)) {
+				if (com.ms.vjsharp.lang.StringImpl.equals(mode.configString, str)) {
 					result = mode;
 					break;
 				}
@@ -69,8 +69,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
 			
     }

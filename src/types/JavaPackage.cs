@@ -34,22 +34,22 @@ namespace com.obrotro.wi.types {
 		public static JavaPackage fromString(string str) {
 			// Each name is checked in turn, ignoring case; the first match wins and an unknown
 			// name gives null. A new package needs both a field and a branch here.
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(AUDIO.ToString(), (object) str)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(AUDIO.ToString(), str)) {
 				return AUDIO;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(CLIENT_DRIVE_MAPPING.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(CLIENT_DRIVE_MAPPING.ToString(), str)) {
 				return CLIENT_DRIVE_MAPPING;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(CLIPBOARD.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(CLIPBOARD.ToString(), str)) {
 				return CLIPBOARD;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(CONFIG_UI.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(CONFIG_UI.ToString(), str)) {
 				return CONFIG_UI;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(PRINTER_MAPPING.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(PRINTER_MAPPING.ToString(), str)) {
 				return PRINTER_MAPPING;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SECURE_ICA.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SECURE_ICA.ToString(), str)) {
 				return SECURE_ICA;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SSL.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SSL.ToString(), str)) {
 				return SSL;
 			} else {
-				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ZERO_LATENCY.ToString(), (object) str) ? ZERO_LATENCY : null;
+				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ZERO_LATENCY.ToString(), str) ? ZERO_LATENCY : null;
 			}
 		}
 
@@ -57,8 +57,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

@@ -28,9 +28,9 @@ namespace com.obrotro.wi.types {
 		public static LayoutMode fromString(string str) {
 			// Matching ignores case; unknown or null text leaves the result null.
 			LayoutMode mode = null;
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SIMPLE.ToString(), (object) str)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(SIMPLE.ToString(), str)) {
 				mode = SIMPLE;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ADVANCED.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ADVANCED.ToString(), str)) {
 				mode = ADVANCED;
 			}
 			
@@ -41,8 +41,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

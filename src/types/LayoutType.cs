@@ -30,11 +30,11 @@ namespace com.obrotro.wi.types {
 			// Checked in the order AUTO, NORMAL, COMPACT, ignoring case; no match gives null
 			// rather than a default.
 			LayoutType layoutType = null;
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(AUTO.ToString(), (object) str)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(AUTO.ToString(), str)) {
 				layoutType = AUTO;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NORMAL.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NORMAL.ToString(), str)) {
 				layoutType = NORMAL;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(COMPACT.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(COMPACT.ToString(), str)) {
 				layoutType = COMPACT;
 			}
 
@@ -45,8 +45,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

@@ -128,7 +128,7 @@ namespace com.obrotro.wi.types
             unchecked {
                 // The seed is used alone when name is null, and XORed with the name's hash
                 // otherwise, so equal names always give equal hashes.
-                int hash = (int)0x6195FAAB;
+                int hash = 0x6195FAAB;
                 if (this.name != null) {
                     hash = (hash ^ this.name.GetHashCode());
                 }

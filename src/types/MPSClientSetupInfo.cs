@@ -60,23 +60,22 @@ namespace com.obrotro.wi.types {
 			}
 			
 			MPSClientSetupInfo other = (MPSClientSetupInfo) o;
-			if (!Objects.equals((object) this.setupFilename, (object) other.setupFilename)) {
+			if (!Objects.equals(this.setupFilename, other.setupFilename)) {
 				return false;
 			}
 			
-			if (!Objects.equals((object) this.setupDirectory, (object) other.setupDirectory)) {
+			if (!Objects.equals(this.setupDirectory, other.setupDirectory)) {
 				return false;
 			}
 			
-			return Objects.equals((object) this.friendlyNameKey, (object) other.friendlyNameKey);
+			return Objects.equals(this.friendlyNameKey, other.friendlyNameKey);
 		}
 
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

@@ -32,7 +32,7 @@ namespace com.obrotro.wi.types {
 			// Matching ignores case, the first match is returned, and no match gives null. The
 			// array is public and its elements can be replaced by callers.
 			for (int i = 0; i < ALL_INSTANCES.Length; ++i) {
-				if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ALL_INSTANCES[i].ToString(), (object) str)) {
+				if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ALL_INSTANCES[i].ToString(), str)) {
 					return ALL_INSTANCES[i];
 				}
 			}
@@ -44,8 +44,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

@@ -31,12 +31,12 @@ namespace com.obrotro.wi.types {
 		public static PNAChangePasswordMethod fromString(string str) {
 			// Case-insensitive, first match wins; no match or null gives null, leaving the choice
 			// of default to callers.
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DIRECT_ONLY.ToString(), (object) str)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DIRECT_ONLY.ToString(), str)) {
 				return DIRECT_ONLY;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DIRECT_WITH_FALLBACK.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DIRECT_WITH_FALLBACK.ToString(), str)) {
 				return DIRECT_WITH_FALLBACK;
 			} else {
-				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(PROXY.ToString(), (object) str) ? PROXY : null;
+				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(PROXY.ToString(), str) ? PROXY : null;
 			}
 		}
 
@@ -45,7 +45,7 @@ namespace com.obrotro.wi.types {
 				return false;
 			} else {
 				PNAChangePasswordMethod other = (PNAChangePasswordMethod) obj;
-				return Objects.equals((object) this.name, (object) other.name);
+				return Objects.equals(this.name, other.name);
 			}
 		}
 
@@ -64,8 +64,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

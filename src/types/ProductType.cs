@@ -32,7 +32,7 @@ namespace com.obrotro.wi.types {
 			ProductType productType = null;
 
 			for(int i = 0; i < ALL_INSTANCES.Length; ++i) {
-				if(com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ALL_INSTANCES[i].ToString(), (object)str)) {
+				if(com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(ALL_INSTANCES[i].ToString(), str)) {
 					productType = ALL_INSTANCES[i];
 					break;
 				}
@@ -45,8 +45,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

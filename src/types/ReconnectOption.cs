@@ -29,12 +29,12 @@ namespace com.obrotro.wi.types {
         public static ReconnectOption fromString(string str) {
 			// DISCONNECTED_AND_ACTIVE is checked before DISCONNECTED, ignoring case; any other
 			// text, including null, gives null.
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DISCONNECTED_AND_ACTIVE.ToString(), (object) str)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DISCONNECTED_AND_ACTIVE.ToString(), str)) {
 				return DISCONNECTED_AND_ACTIVE;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DISCONNECTED.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DISCONNECTED.ToString(), str)) {
 				return DISCONNECTED;
 			} else {
-				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NONE.ToString(), (object) str) ? NONE : null;
+				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(NONE.ToString(), str) ? NONE : null;
 			}
 		}
 
@@ -42,8 +42,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

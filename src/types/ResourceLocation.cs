@@ -29,10 +29,10 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(25)]
 		public static ResourceLocation fromString(string str) {
 			// Matching ignores case; text other than the two names gives null.
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(CENTRAL.ToString(), (object) str)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(CENTRAL.ToString(), str)) {
 				return CENTRAL;
 			} else {
-				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(PRIVATE.ToString(), (object) str) ? PRIVATE : null;
+				return com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(PRIVATE.ToString(), str) ? PRIVATE : null;
 			}
 		}
 
@@ -40,8 +40,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaFlags(4227077)]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

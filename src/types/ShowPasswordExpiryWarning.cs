@@ -55,7 +55,7 @@ namespace com.obrotro.wi.types
                 return false;
             }
             ShowPasswordExpiryWarning showPasswordExpiryWarning = (ShowPasswordExpiryWarning)obj;
-            return global::com.obrotro.wing.util.Objects.equals((object)name, (object)showPasswordExpiryWarning.name);
+            return global::com.obrotro.wing.util.Objects.equals(name, showPasswordExpiryWarning.name);
         }
 
         public override int GetHashCode()
@@ -72,7 +72,7 @@ namespace com.obrotro.wi.types
 
         public new object MemberwiseClone()
         {
-            global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

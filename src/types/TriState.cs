@@ -46,7 +46,7 @@ namespace com.obrotro.wi.types
 
         public new object MemberwiseClone()
         {
-            global::com.ms.vjsharp.lang.ObjectImpl.clone((object)this);
+            global::com.ms.vjsharp.lang.ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

@@ -28,9 +28,9 @@ namespace com.obrotro.wi.types {
 		public static UserInterfaceBranding fromString(string str) {
 			// Matching ignores case; unknown or null text gives null.
 			UserInterfaceBranding branding = null;
-			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(APPLICATIONS.ToString(), (object) str)) {
+			if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(APPLICATIONS.ToString(), str)) {
 				branding = APPLICATIONS;
-			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DESKTOPS.ToString(), (object) str)) {
+			} else if (com.ms.vjsharp.lang.StringImpl.equalsIgnoreCase(DESKTOPS.ToString(), str)) {
 				branding = DESKTOPS;
 			}
 			
@@ -41,8 +41,7 @@ namespace com.obrotro.wi.types {
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
 		public object MemberwiseClone() {
 			com.ms.vjsharp.lang.ObjectImpl.clone(this);
-			object copy = base.MemberwiseClone();
-			return copy;
+			return base.MemberwiseClone();
 		}
     }
 }

@@ -67,14 +67,9 @@ namespace com.obrotro.wi.config.auth
 		
 		public override int GetHashCode()
 		{
-			int result = 31;
-			
-			int base_hash = base.GetHashCode();
 			// 1231 and 1237 are the values conventionally used to hash true and false, as Java's
-			// Boolean does. The starting value 31 is discarded.
-			result = 31 * base_hash + (this.globalLogout?1231:1237);
-			
-			return result;
+			// Boolean does.
+			return 31 * base.GetHashCode() + (this.globalLogout?1231:1237);
 		}
 	} // end ADFSAuthPoint 
 	

@@ -32,7 +32,7 @@ namespace com.obrotro.wi.config.auth
 	  ///   </param>
 	  /// <seealso cref= AuthPoint
 	  /// @since 4.1 </seealso>
-	  public AGAuthPoint(bool promptPassword, string agAuthenticationServiceUrl, AGAuthenticationMethod authMethod) : this(promptPassword, agAuthenticationServiceUrl, authMethod, (AllowChangePassword) null, (PasswordExpiryWarningPolicy) null)
+	  public AGAuthPoint(bool promptPassword, string agAuthenticationServiceUrl, AGAuthenticationMethod authMethod) : this(promptPassword, agAuthenticationServiceUrl, authMethod, null, null)
 	  {
 	  }
 

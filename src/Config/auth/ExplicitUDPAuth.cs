@@ -44,14 +44,14 @@ namespace com.obrotro.wi.config.auth {
         /// holds. An empty list gives an empty array.
         /// </summary>
         public string[] getDomainSelectionArray() {
-            return (string[])(object)((object[])this.domainSelection.toArray((object[])new string[0])); 
+            return (string[])this.domainSelection.toArray(new string[0]);
         }
         public void addDomainSelection(string d) {
             if (d == null) {
                 throw new java.lang.IllegalArgumentException("Cannot add null domain."
                     );
             }
-            this.domainSelection.add((object)d);
+            this.domainSelection.add(d);
         }
         /// <summary>
         /// The hidden flag and the domain list are compared here; everything else is left to
@@ -66,7 +66,7 @@ namespace com.obrotro.wi.config.auth {
                 if (this.domainFieldHidden != other.domainFieldHidden) {
                     return false;
                 }
-                if (!com.obrotro.wing.util.Objects.equals((object)this.domainSelection, (object)other.domainSelection)) {
+                if (!com.obrotro.wing.util.Objects.equals(this.domainSelection, other.domainSelection)) {
                     return false;
                 }
                 return base.Equals(obj);

@@ -67,7 +67,7 @@ namespace com.obrotro.wi.config.auth
 		public override int GetHashCode() {
 			// The fixed seed is XORed with the flag's hash and the base hash, so objects that are
 			// equal under Equals (same flag, equal base) always produce the same value.
-			int hash = unchecked((int)0x78B90BC1);
+			int hash = 0x78B90BC1;
             hash ^= globalLogout ? java.lang.Boolean.TRUE.GetHashCode():
                 java.lang.Boolean.FALSE.GetHashCode();
 

@@ -57,7 +57,7 @@ namespace com.obrotro.wi.config.auth {
                 throw new java.lang.IllegalArgumentException("Cannot add null server."
                     );
             }
-            this.servers.add((object)s);
+            this.servers.add(s);
         }
         /// <summary>
         /// Each field is compared in turn and the name is not checked. The name is always NAME, so
@@ -77,7 +77,7 @@ namespace com.obrotro.wi.config.auth {
                 if (this.requestTimeout != other.requestTimeout) {
                     return false;
                 }
-                if (!com.obrotro.wing.util.Objects.equals((object)this.servers, (object)other.servers)) {
+                if (!com.obrotro.wing.util.Objects.equals(this.servers, other.servers)) {
                     return false;
                 }
                 return true;

@@ -37,12 +37,12 @@ namespace com.obrotro.wi.config.auth {
             return StringImpl.hashCode(this.name);
         }
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
 		    return base.MemberwiseClone();
 		}
 
         public override String ToString() {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
     }
 }

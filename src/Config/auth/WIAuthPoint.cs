@@ -28,14 +28,14 @@ namespace com.obrotro.wi.config.auth {
         /// Returns null when the type is not enabled.
         /// </summary>
         public virtual com.obrotro.wi.config.auth.AuthMethod getAuthMethod(WIAuthType method) {
-            return (com.obrotro.wi.config.auth.AuthMethod)this.enabledMethods.get((object)method);
+            return (com.obrotro.wi.config.auth.AuthMethod)this.enabledMethods.get(method);
         }
         public virtual bool isAuthMethodEnabled(WIAuthType method) {
-            return this.enabledMethods.containsKey((object)method);
+            return this.enabledMethods.containsKey(method);
         }
         private void enableAuthMethod(com.obrotro.wi.config.auth.AuthMethod method) {
             WIAuthType type = method.getWIAuthType();
-            this.enabledMethods.put((object)type, (object)method);
+            this.enabledMethods.put(type, method);
         }
         public override bool hasIdentity() {
             return false;

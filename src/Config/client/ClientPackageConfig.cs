@@ -168,16 +168,16 @@ namespace com.obrotro.wi.config.client {
                 return false;
             }
             ClientPackageConfig other = (ClientPackageConfig)obj;
-            if (!com.obrotro.wing.util.Objects.equals((object)this.classId, (object)other.classId)) {
+            if (!com.obrotro.wing.util.Objects.equals(this.classId, other.classId)) {
                 return false;
             }
-            if (!com.obrotro.wing.util.Objects.equals((object)this.description, (object)other.description)) {
+            if (!com.obrotro.wing.util.Objects.equals(this.description, other.description)) {
                 return false;
             }
-            if (!com.obrotro.wing.util.Objects.equals((object)this.directory, (object)other.directory)) {
+            if (!com.obrotro.wing.util.Objects.equals(this.directory, other.directory)) {
                 return false;
             }
-            if (!com.obrotro.wing.util.Objects.equals((object)this.filename, (object)other.filename)) {
+            if (!com.obrotro.wing.util.Objects.equals(this.filename, other.filename)) {
                 return false;
             }
             if (this.mui != other.mui) {
@@ -186,10 +186,10 @@ namespace com.obrotro.wi.config.client {
             if (this.showEULA != other.showEULA) {
                 return false;
             }
-            if (!com.obrotro.wing.util.Objects.equals((object)this.url, (object)other.url)) {
+            if (!com.obrotro.wing.util.Objects.equals(this.url, other.url)) {
                 return false;
             }
-            if (!com.obrotro.wing.util.Objects.equals((object)this.version, (object)other.version)) {
+            if (!com.obrotro.wing.util.Objects.equals(this.version, other.version)) {
                 return false;
             }
             return true;
@@ -295,7 +295,7 @@ namespace com.obrotro.wi.config.client {
                     throw new java.lang.IllegalArgumentException("Missing colon between key and value"
                         );
                 }
-                if (i + 3 < tokens.Length && !StringImpl.equals(valueSeparator, (object)tokens[
+                if (i + 3 < tokens.Length && !StringImpl.equals(valueSeparator, tokens[
                     i + 3])) {
                     throw new java.lang.IllegalArgumentException("Missing comma between key-value pairs"
                         );
@@ -304,7 +304,7 @@ namespace com.obrotro.wi.config.client {
                 string value = tokens[i + 2];
                 // A later duplicate key replaces an earlier one. Pairs come back from a HashMap,
                 // so they are not applied in input order.
-                pairs.put((object)key, (object)value);
+                pairs.put(key, value);
             }
             return pairs;
         }
@@ -364,7 +364,7 @@ namespace com.obrotro.wi.config.client {
             }
         }
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
     }

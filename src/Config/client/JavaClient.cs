@@ -12,7 +12,7 @@ namespace com.obrotro.wi.config.client {
             this.selectedPackages = new java.util.ArrayList();            
             // The defaults are copied into a new ArrayList, so adding to one client's selection
             // does not change the shared array or other clients.
-            this.selectedPackages.addAll((java.util.Collection)java.util.Arrays.asList((object[])com.obrotro.wi.config.client.JavaClient.DEFAULT_PACKAGES));
+            this.selectedPackages.addAll(java.util.Arrays.asList(com.obrotro.wi.config.client.JavaClient.DEFAULT_PACKAGES));
         }        
         /// <summary>
         /// The live list is returned, so changes made through it bypass the null and duplicate
@@ -26,7 +26,7 @@ namespace com.obrotro.wi.config.client {
                 throw new java.lang.IllegalArgumentException("Cannot check for null package"
                     );
             }
-            return this.selectedPackages.contains((object)p);
+            return this.selectedPackages.contains(p);
         }
         /// <summary>
         /// Null is rejected, and a package already selected is not added again, so the list holds
@@ -38,15 +38,15 @@ namespace com.obrotro.wi.config.client {
                     );
             }
             if (!this.isSelectedPackage(p)) {
-                this.selectedPackages.add((object)p);
+                this.selectedPackages.add(p);
             }
         }
         public virtual object MemberwiseClone() {
-            ObjectImpl.clone((object)this);
+            ObjectImpl.clone(this);
             return base.MemberwiseClone();
         }
         public override string ToString() {
-            return ObjectImpl.jloToString((object)this);
+            return ObjectImpl.jloToString(this);
         }
     }
 }
