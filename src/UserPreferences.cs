@@ -218,39 +218,39 @@ namespace com.obrotro.wi
 		/// </summary>
 		public static com.obrotro.wi.UserPreferences getDefaults()
 		{
-			UserPreferences b;
-			b = new UserPreferences();
-			b.authMethod = WIAuthType.EXPLICIT;
-			b.appDisplaySizePreference = AppDisplaySizePreference.NO_PREFERENCE;
-			b.keyPassthrough = KeyPassthroughOption.FULL_SCREEN_ONLY;
-			b.colorDepthPreference = ColorDepthPreference.NO_PREFERENCE;
-			b.audioQualityPreference = AudioQualityPreference.NO_PREFERENCE;
-			b.printerEnabled = java.lang.Boolean.TRUE;
-			b.specialFolderRedirectionEnabled = null;
-			b.virtualCOMPortEnabled = java.lang.Boolean.FALSE;
-			b.rememberFolder = java.lang.Boolean.TRUE;
-			b.useSilentAuth = null;
-			b.layoutType = LayoutType.AUTO;
-			b.clientType = MPSClientType.LOCAL_ICA;
-			b.bandwidthPreference = null;
-			b.reconnectAtLoginAction = ReconnectOption.DISCONNECTED_AND_ACTIVE;
-			b.reconnectButtonAction = ReconnectOption.DISCONNECTED_AND_ACTIVE;
-			b.logoffApps = java.lang.Boolean.TRUE;
-			b.currentFolders = null;
-			b.locale = null;
-			b.javaClientPackages = new java.util.HashSet();
+			UserPreferences defaults;
+			defaults = new UserPreferences();
+			defaults.authMethod = WIAuthType.EXPLICIT;
+			defaults.appDisplaySizePreference = AppDisplaySizePreference.NO_PREFERENCE;
+			defaults.keyPassthrough = KeyPassthroughOption.FULL_SCREEN_ONLY;
+			defaults.colorDepthPreference = ColorDepthPreference.NO_PREFERENCE;
+			defaults.audioQualityPreference = AudioQualityPreference.NO_PREFERENCE;
+			defaults.printerEnabled = java.lang.Boolean.TRUE;
+			defaults.specialFolderRedirectionEnabled = null;
+			defaults.virtualCOMPortEnabled = java.lang.Boolean.FALSE;
+			defaults.rememberFolder = java.lang.Boolean.TRUE;
+			defaults.useSilentAuth = null;
+			defaults.layoutType = LayoutType.AUTO;
+			defaults.clientType = MPSClientType.LOCAL_ICA;
+			defaults.bandwidthPreference = null;
+			defaults.reconnectAtLoginAction = ReconnectOption.DISCONNECTED_AND_ACTIVE;
+			defaults.reconnectButtonAction = ReconnectOption.DISCONNECTED_AND_ACTIVE;
+			defaults.logoffApps = java.lang.Boolean.TRUE;
+			defaults.currentFolders = null;
+			defaults.locale = null;
+			defaults.javaClientPackages = new java.util.HashSet();
 			// Copied into a new set so that callers editing the returned preferences cannot change
 			// DEFAULT_JAVA_PACKAGES.
-			b.javaClientPackages.addAll(java.util.Arrays.asList(DEFAULT_JAVA_PACKAGES));
-			b.loginDomainPreference = null;
-			b.forcedClient = java.lang.Boolean.FALSE;
-			b.viewStyles = null;
-			b.compactViewStyle = CompactApplicationView.LIST;
-			b.showSearch = java.lang.Boolean.TRUE;
-			b.showHints = java.lang.Boolean.TRUE;
-			b.clearTypeRemoting = java.lang.Boolean.TRUE;
-			b.currentTab = null;
-			return b;
+			defaults.javaClientPackages.addAll(java.util.Arrays.asList(DEFAULT_JAVA_PACKAGES));
+			defaults.loginDomainPreference = null;
+			defaults.forcedClient = java.lang.Boolean.FALSE;
+			defaults.viewStyles = null;
+			defaults.compactViewStyle = CompactApplicationView.LIST;
+			defaults.showSearch = java.lang.Boolean.TRUE;
+			defaults.showHints = java.lang.Boolean.TRUE;
+			defaults.clearTypeRemoting = java.lang.Boolean.TRUE;
+			defaults.currentTab = null;
+			return defaults;
 		}
 
 		public virtual com.obrotro.wi.types.WIAuthType getAuthMethod()
@@ -518,143 +518,142 @@ namespace com.obrotro.wi
 		/// </summary>
 		public virtual com.obrotro.wi.UserPreferences restrictedBy(com.obrotro.wi.UserPreferencesFilter filter, com.obrotro.wi.UserPreferences defaults)
 		{
-			com.obrotro.wi.UserPreferences thiz = this;
-			com.obrotro.wi.UserPreferences b;
-			b = new UserPreferences(this);
+			com.obrotro.wi.UserPreferences restricted;
+			restricted = new UserPreferences(this);
 			// A null allowed-methods set means no limit. A set that does not contain the current
 			// method, including a null method, falls back to the default.
 			if (filter.getAllowedAuthMethods() != null)
 			{
-				if (!filter.getAllowedAuthMethods().contains(b.getAuthMethod()))
+				if (!filter.getAllowedAuthMethods().contains(restricted.getAuthMethod()))
 				{
-					b.setAuthMethod(defaults.getAuthMethod());
+					restricted.setAuthMethod(defaults.getAuthMethod());
 				}
 			}
 			if (!filter.getAllowWindowSize())
 			{
-				b.setAppDisplaySizePreference(defaults.getAppDisplaySizePreference());
+				restricted.setAppDisplaySizePreference(defaults.getAppDisplaySizePreference());
 			}
 			if (!filter.getAllowKeyPassthrough())
 			{
-				b.setKeyPassthrough(defaults.getKeyPassthrough());
+				restricted.setKeyPassthrough(defaults.getKeyPassthrough());
 			}
 			if (!filter.getAllowWindowColors())
 			{
-				b.setColorDepthPreference(defaults.getColorDepthPreference());
+				restricted.setColorDepthPreference(defaults.getColorDepthPreference());
 			}
 			if (!filter.getAllowAudio())
 			{
-				b.setAudioQualityPreference(defaults.getAudioQualityPreference());
+				restricted.setAudioQualityPreference(defaults.getAudioQualityPreference());
 			}
 			if (!filter.getAllowPrinterMapping())
 			{
-				b.setPrinterEnabled(defaults.getPrinterEnabled());
+				restricted.setPrinterEnabled(defaults.getPrinterEnabled());
 			}
 			if (!filter.getAllowSpecialFolderRedirection())
 			{
-				b.setSpecialFolderRedirectionEnabled(defaults.getSpecialFolderRedirectionEnabled());
+				restricted.setSpecialFolderRedirectionEnabled(defaults.getSpecialFolderRedirectionEnabled());
 			}
 			if (!filter.getAllowVirtualCOM())
 			{
-				b.setVirtualCOMPortEnabled(defaults.getVirtualCOMPortEnabled());
+				restricted.setVirtualCOMPortEnabled(defaults.getVirtualCOMPortEnabled());
 			}
 			if (!filter.getAllowLayout())
 			{
-				b.setLayoutType(defaults.getLayoutType());
+				restricted.setLayoutType(defaults.getLayoutType());
 			}
 			// When clients are allowed at all, the chosen client must still be in the allowed set
 			// if one is given. When clients are not allowed, the default is used without
 			// consulting that set.
 			if (!filter.getAllowClients())
 			{
-				b.setClientType(defaults.getClientType());
+				restricted.setClientType(defaults.getClientType());
 			}
 			else
 			{
 				if (filter.getAllowedClients() != null)
 				{
-					if (!filter.getAllowedClients().contains(b.getClientType()))
+					if (!filter.getAllowedClients().contains(restricted.getClientType()))
 					{
-						b.setClientType(defaults.getClientType());
+						restricted.setClientType(defaults.getClientType());
 					}
 				}
 			}
-			// Copies the default package set so that later edits to b do not change defaults. Null
+			// Copies the default package set so that later edits to restricted do not change defaults. Null
 			// in defaults stays null.
 			if (!filter.getAllowJICAPackages())
 			{
 				if (defaults.getJavaClientPackages() == null)
 				{
-					b.setJavaClientPackages(null);
+					restricted.setJavaClientPackages(null);
 				}
 				else
 				{
 					java.util.HashSet newSet = new java.util.HashSet();
 					Sets.addAll(newSet, defaults.getJavaClientPackages());
-					b.setJavaClientPackages(newSet);
+					restricted.setJavaClientPackages(newSet);
 				}
 			}
 			if (!filter.getAllowBandwidth())
 			{
-				b.setBandwidthBandwidthProfilePreference(defaults.getBandwidthProfilePreference());
+				restricted.setBandwidthBandwidthProfilePreference(defaults.getBandwidthProfilePreference());
 			}
 			if (!filter.getAllowReconnectAtLoginAction())
 			{
-				b.setReconnectAtLoginAction(defaults.getReconnectAtLoginAction());
+				restricted.setReconnectAtLoginAction(defaults.getReconnectAtLoginAction());
 			}
 			if (!filter.getAllowReconnectButtonAction())
 			{
-				b.setReconnectButtonAction(defaults.getReconnectButtonAction());
+				restricted.setReconnectButtonAction(defaults.getReconnectButtonAction());
 			}
 			if (!filter.getAllowLogoffAction())
 			{
-				b.setLogoffApps(defaults.getLogoffApps());
+				restricted.setLogoffApps(defaults.getLogoffApps());
 			}
 			if (!filter.getAllowLocale())
 			{
-				b.setLocale(defaults.getLocale());
+				restricted.setLocale(defaults.getLocale());
 			}
 			if (!filter.getAllowRememberFolder())
 			{
 				// rememberFolder, useSilentAuth, compactViewStyle, showSearch, showHints and
 				// clearTypeRemoting are assigned directly because this class offers no setter for
 				// some of them.
-				b.rememberFolder = defaults.rememberFolder;
+				restricted.rememberFolder = defaults.rememberFolder;
 			}
 			if (!filter.getAllowSilentAuth())
 			{
-				b.useSilentAuth = defaults.useSilentAuth;
+				restricted.useSilentAuth = defaults.useSilentAuth;
 			}
 			if (!filter.getAllowLoginDomainPreference())
 			{
-				b.setLoginDomainPreference(defaults.getLoginDomainPreference());
+				restricted.setLoginDomainPreference(defaults.getLoginDomainPreference());
 			}
 			if (!filter.getAllowUserToForceClients())
 			{
-				b.setForcedClient(defaults.getForcedClient());
+				restricted.setForcedClient(defaults.getForcedClient());
 			}
-			// b has its own copy of the view-styles map, so this instance's map is left as it is.
-			thiz.filterViewStyles(b.viewStyles, filter.getAllowedViewStyles());
+			// restricted has its own copy of the view-styles map, so this instance's map is left as it is.
+			filterViewStyles(restricted.viewStyles, filter.getAllowedViewStyles());
 			// Unlike most checks here, this one has no allow flag or null guard, so the filter
-			// must supply a non-null compact view style set. If b.compactViewStyle is null, it is
+			// must supply a non-null compact view style set. If restricted.compactViewStyle is null, it is
 			// replaced unless the set contains null.
-			if (!filter.getAllowedCompactViewStyles().contains(b.compactViewStyle))
+			if (!filter.getAllowedCompactViewStyles().contains(restricted.compactViewStyle))
 			{
-				b.compactViewStyle = defaults.compactViewStyle;
+				restricted.compactViewStyle = defaults.compactViewStyle;
 			}
 			if (!filter.getAllowShowSearch())
 			{
-				b.showSearch = defaults.showSearch;
+				restricted.showSearch = defaults.showSearch;
 			}
 			if (!filter.getAllowShowHints())
 			{
-				b.showHints = defaults.showHints;
+				restricted.showHints = defaults.showHints;
 			}
 			if (!filter.getAllowClearTypeRemoting())
 			{
-				b.clearTypeRemoting = defaults.clearTypeRemoting;
+				restricted.clearTypeRemoting = defaults.clearTypeRemoting;
 			}
-			return b;
+			return restricted;
 		}
 
 		/// <summary>
@@ -696,122 +695,122 @@ namespace com.obrotro.wi
 		/// </summary>
 		public virtual com.obrotro.wi.UserPreferences overriddenBy(com.obrotro.wi.UserPreferences overrides)
 		{
-			UserPreferences b;
-			b = new UserPreferences(overrides);
-			if (b.authMethod == null)
+			UserPreferences merged;
+			merged = new UserPreferences(overrides);
+			if (merged.authMethod == null)
 			{
-				b.authMethod = authMethod;
+				merged.authMethod = authMethod;
 			}
-			if (b.appDisplaySizePreference == null)
+			if (merged.appDisplaySizePreference == null)
 			{
-				b.appDisplaySizePreference = appDisplaySizePreference;
+				merged.appDisplaySizePreference = appDisplaySizePreference;
 			}
-			if (b.colorDepthPreference == null)
+			if (merged.colorDepthPreference == null)
 			{
-				b.colorDepthPreference = colorDepthPreference;
+				merged.colorDepthPreference = colorDepthPreference;
 			}
-			if (b.audioQualityPreference == null)
+			if (merged.audioQualityPreference == null)
 			{
-				b.audioQualityPreference = audioQualityPreference;
+				merged.audioQualityPreference = audioQualityPreference;
 			}
-			if (b.printerEnabled == null)
+			if (merged.printerEnabled == null)
 			{
-				b.printerEnabled = printerEnabled;
+				merged.printerEnabled = printerEnabled;
 			}
-			if (b.specialFolderRedirectionEnabled == null)
+			if (merged.specialFolderRedirectionEnabled == null)
 			{
-				b.specialFolderRedirectionEnabled = specialFolderRedirectionEnabled;
+				merged.specialFolderRedirectionEnabled = specialFolderRedirectionEnabled;
 			}
-			if (b.virtualCOMPortEnabled == null)
+			if (merged.virtualCOMPortEnabled == null)
 			{
-				b.virtualCOMPortEnabled = virtualCOMPortEnabled;
+				merged.virtualCOMPortEnabled = virtualCOMPortEnabled;
 			}
-			if (b.rememberFolder == null)
+			if (merged.rememberFolder == null)
 			{
-				b.rememberFolder = rememberFolder;
+				merged.rememberFolder = rememberFolder;
 			}
-			if (b.useSilentAuth == null)
+			if (merged.useSilentAuth == null)
 			{
-				b.useSilentAuth = useSilentAuth;
+				merged.useSilentAuth = useSilentAuth;
 			}
-			if (b.layoutType == null)
+			if (merged.layoutType == null)
 			{
-				b.layoutType = layoutType;
+				merged.layoutType = layoutType;
 			}
-			if (b.clientType == null)
+			if (merged.clientType == null)
 			{
-				b.clientType = clientType;
+				merged.clientType = clientType;
 			}
 			// Only copies when this instance has a set, so a null on both sides stays null.
-			if (b.javaClientPackages == null)
+			if (merged.javaClientPackages == null)
 			{
 				if (javaClientPackages != null)
 				{
-					b.javaClientPackages = new java.util.HashSet();
-					Sets.addAll(b.javaClientPackages, javaClientPackages);
+					merged.javaClientPackages = new java.util.HashSet();
+					Sets.addAll(merged.javaClientPackages, javaClientPackages);
 				}
 			}
-			if (b.keyPassthrough == null)
+			if (merged.keyPassthrough == null)
 			{
-				b.keyPassthrough = keyPassthrough;
+				merged.keyPassthrough = keyPassthrough;
 			}
-			if (b.bandwidthPreference == null)
+			if (merged.bandwidthPreference == null)
 			{
-				b.bandwidthPreference = bandwidthPreference;
+				merged.bandwidthPreference = bandwidthPreference;
 			}
-			if (b.reconnectAtLoginAction == null)
+			if (merged.reconnectAtLoginAction == null)
 			{
-				b.reconnectAtLoginAction = reconnectAtLoginAction;
+				merged.reconnectAtLoginAction = reconnectAtLoginAction;
 			}
-			if (b.reconnectButtonAction == null)
+			if (merged.reconnectButtonAction == null)
 			{
-				b.reconnectButtonAction = reconnectButtonAction;
+				merged.reconnectButtonAction = reconnectButtonAction;
 			}
-			if (b.logoffApps == null)
+			if (merged.logoffApps == null)
 			{
-				b.logoffApps = logoffApps;
+				merged.logoffApps = logoffApps;
 			}
-			if (b.currentFolders == null)
+			if (merged.currentFolders == null)
 			{
-				b.currentFolders = currentFolders;
+				merged.currentFolders = currentFolders;
 			}
-			if (b.locale == null)
+			if (merged.locale == null)
 			{
-				b.locale = locale;
+				merged.locale = locale;
 			}
-			if (b.loginDomainPreference == null)
+			if (merged.loginDomainPreference == null)
 			{
-				b.loginDomainPreference = loginDomainPreference;
+				merged.loginDomainPreference = loginDomainPreference;
 			}
-			if (b.forcedClient == null)
+			if (merged.forcedClient == null)
 			{
-				b.forcedClient = forcedClient;
+				merged.forcedClient = forcedClient;
 			}
-			if (b.viewStyles == null)
+			if (merged.viewStyles == null)
 			{
-				b.viewStyles = viewStyles;
+				merged.viewStyles = viewStyles;
 			}
-			if (b.compactViewStyle == null)
+			if (merged.compactViewStyle == null)
 			{
-				b.compactViewStyle = compactViewStyle;
+				merged.compactViewStyle = compactViewStyle;
 			}
-			if (b.showSearch == null)
+			if (merged.showSearch == null)
 			{
-				b.showSearch = showSearch;
+				merged.showSearch = showSearch;
 			}
-			if (b.showHints == null)
+			if (merged.showHints == null)
 			{
-				b.showHints = showHints;
+				merged.showHints = showHints;
 			}
-			if (b.clearTypeRemoting == null)
+			if (merged.clearTypeRemoting == null)
 			{
-				b.clearTypeRemoting = clearTypeRemoting;
+				merged.clearTypeRemoting = clearTypeRemoting;
 			}
-			if (b.currentTab == null)
+			if (merged.currentTab == null)
 			{
-				b.currentTab = currentTab;
+				merged.currentTab = currentTab;
 			}
-			return b;
+			return merged;
 		}
 
 		/// <summary>
@@ -906,9 +905,7 @@ namespace com.obrotro.wi
 		/// </summary>
 		public virtual void saveTo(java.util.Map dest)
 		{
-			java.util.Map prefs;
-			prefs = com.obrotro.wi.UserPreferencesStore.serialize(this);
-			dest.putAll(prefs);
+			dest.putAll(com.obrotro.wi.UserPreferencesStore.serialize(this));
 		}
 
 		/// <summary>

@@ -110,11 +110,11 @@ namespace com.obrotro.wi
 			if (!Strings.isEmptyOrWhiteSpace(mapString))
 			{
 				result = new java.util.HashMap();
-				System.String[] maps = Strings.split(mapString, ',');
+				System.String[] entries = Strings.split(mapString, ',');
 				System.String trimmed;
-				for (int i = 0; i < maps.Length; i++)
+				for (int i = 0; i < entries.Length; i++)
 				{
-					trimmed = maps[i];
+					trimmed = entries[i];
 					if (Strings.isEmpty(trimmed))
 					{
 						continue;

@@ -43,8 +43,8 @@ namespace com.obrotro.wi.types {
 			return showStreamingLink;
 		}
 
-		public virtual void setShowStreamingLink(bool StreamingLink) {
-			showStreamingLink = StreamingLink;
+		public virtual void setShowStreamingLink(bool streamingLink) {
+			showStreamingLink = streamingLink;
 		}
 
 		[com.ms.vjsharp.cor.JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]

@@ -30,7 +30,7 @@ namespace com.obrotro.wi.util
 		/// </returns>
 		public static System.String getImageName(ClientInfo clientInfo, System.String originalName)
 		{
-			System.String pngImageName = originalName;
+			System.String imageName = originalName;
 			
 			// Only names ending in lower-case ".png" are swapped; other names come back unchanged.
 			if (StringImpl.endsWith(originalName, ".png"))
@@ -41,11 +41,11 @@ namespace com.obrotro.wi.util
 				{
 					// Replaces every ".png" in the name, not just the suffix, so "a.png.png"
 					// becomes "a.gif.gif".
-					pngImageName = Strings.replace(originalName, ".png", ".gif");
+					imageName = Strings.replace(originalName, ".png", ".gif");
 				}
 			}
 			
-			return pngImageName;
+			return imageName;
 		}
 		
 		/// <summary> Determines if the client supports PNG (Portable Network Graphic) images and that they are

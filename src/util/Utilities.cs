@@ -50,11 +50,10 @@ namespace com.obrotro.wi.util
 		/// </summary>
 		public static System.String htmlPartialEncode(System.String s)
 		{
-			System.String uniStr = s;
 			//allow <BR>
 			System.String[] allowed = new System.String[1];
 			allowed[0] = "<br>";
-			return com.obrotro.wing.util.WebUtilities.escapeHTML(uniStr, allowed);
+			return com.obrotro.wing.util.WebUtilities.escapeHTML(s, allowed);
 		}
 		
 		/// <summary>
