@@ -334,9 +334,8 @@ namespace com.obrotro.wi.config
         public const System.String ConfKey_MultiLaunchTimeout = "MultiLaunchTimeout";
         public const System.String ConfKey_WebSessionTimeout = "WebSessionTimeout";
         /// <summary>
-        /// "RecoveryFarm" begins with the text "Farm" only when case is ignored, and it does not
-        /// begin with ConfKey_FarmPrefix when case is compared. A case-insensitive prefix test on
-        /// ConfKey_FarmPrefix can still match it.
+        /// "RecoveryFarm" ends with the text "Farm" but does not begin with it, so a prefix test on
+        /// ConfKey_FarmPrefix, with or without case, does not match it.
         /// </summary>
         public const System.String ConfKey_RecoveryFarmPrefix = "RecoveryFarm";
         public const System.String ConfKey_FarmPrefix = "Farm";

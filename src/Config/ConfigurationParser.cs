@@ -1590,7 +1590,7 @@ namespace com.obrotro.wi.config
                 return auth;
             }
 
-            throw new ConfigurationException("UnrecognizedLoginType"); // Shouldn't happen.
+            throw new ConfigurationException("UnrecognizedLoginType"); // A login type other than NDS or DEFAULT.
         }
 
         public static AddressTranslationMap parseAddressTranslationMap(String str)
@@ -2253,10 +2253,10 @@ namespace com.obrotro.wi.config
             /** The log limit setting is not a valid value. */
             public const String INVALID_LOG_LIMIT = "InvalidLogLimit";
 
-            /** Smart card gateway needed. */
+            /** Secure gateway needed. */
             public const String NO_SG_SERVER_AND_PORT = "NoSGServerAndPort";
 
-            /** Smart card gateway port specified is not valid. */
+            /** Secure gateway port specified is not valid. */
             public const String INVALID_SG_PORT = "InvalidSGPort";
 
             /**  Security ticket authority URL not present. */

@@ -222,7 +222,6 @@ namespace com.obrotro.wi.config
             return this.pnaConfig;
         }
         
-        // note, this fails silently as it doesn't need to produce visible health monitor events.
         private PNAConfiguration buildPNAConfig()
         {
             // Failures here are logged but leave the broken flags false, so a bad parse does not

@@ -348,7 +348,7 @@ namespace com.obrotro.wi.util
 		public virtual bool osVista()
 		{
 			// NT 6.0 is Vista. This and osWindows7 are tested before the 32-bit branch in
-			// getPlatform, so 6.x never lands there.
+			// getPlatform, so 6.0 and 6.1 never land there.
 			return (osWin32() || osWin64()) && osVersionMajor() == 6 && osVersionMinor() == 0;
 		}
 		

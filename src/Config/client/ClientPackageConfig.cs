@@ -11,7 +11,7 @@ namespace com.obrotro.wi.config.client {
     public class ClientPackageConfig {
         /// <summary>
         /// A client download package. It can be written with ToString and read back with
-        /// updateFromString as text like Filename:a.msi,Mui:Yes,Version:1.2.
+        /// updateFromString as text like Filename:"a.msi",Mui:"Yes",Version:"1.2".
         /// </summary>
         private const char VERSION_DELIMITER = '.';
         private string directory;
